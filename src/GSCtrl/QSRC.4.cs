@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using MNPRCLib;
-using MNSSELib;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using MNLead;

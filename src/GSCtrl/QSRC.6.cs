@@ -3,9 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using mnpricing;
 
-using MNDialogs;
 
 using MNLead;
 

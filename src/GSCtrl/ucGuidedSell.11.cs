@@ -2,17 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using ADODB;
-using FittingSpec;
 using Microsoft.VisualBasic;
 using System.Runtime;
 
 
-using FittingSpec;
 using MNLead;
 using MNSSEL;
 using PDRC;
 using System.Runtime.CompilerServices;
-using MN;
 
 namespace GSCtrl
 {

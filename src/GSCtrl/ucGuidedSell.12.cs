@@ -7,7 +7,6 @@ using ADODB;
 using MNLead;
 using PDRC;
 
-using GSCtrlSpace;
 using System.Runtime.CompilerServices;
 
 namespace GSCtrl

@@ -10,12 +10,7 @@ using ADODB;
 
 using AxMNSSEL;
 
-using MNSSELLib;
-using QS_PDRC;
-using QS_MNLead;
-using QS_MNPricing;
 
-using QS_ModDBFunctions;
 
 
 namespace GSCtrl

@@ -13,8 +13,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.CodeDom;
-using AxInterop.mnpricing;
-using AxInterop.MNSSEL;
 
 namespace GSCtrl
 {

@@ -7,9 +7,6 @@ using System.Threading;
 
 using ADODB;
 using MNLead;
-using MNPRICINGLib;
-using MNSSELLib;
-using PDRClientComp;
 
 namespace GSCtrl
 {

@@ -6,14 +6,11 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using ADODB;
 using MNSSEL;
-using MNPRICINGLib;
 using PDRC;
-using QSRC;
 using System.Data.OleDb;
 using System.Xml.Schema;
 using System.Xml.Serialization.Configuration;
 using System.Configuration;
-using AxMNPRICINGLib;
 
 
 namespace GSCtrl

@@ -3,10 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 
-using MNLogger;
-using SelectStdLib;
-using MNPricingGuidedSell;
-using MNPricingGConfig;
 
 namespace GSCtrl
 {

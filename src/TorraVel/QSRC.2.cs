@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 
 
-namespace TorraVel
+namespace GSCtrl
 {
 	public partial class QSRC : System.ComponentModel.Component
 	{

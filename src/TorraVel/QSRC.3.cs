@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
-namespace TorraVel
+namespace GSCtrl
 {
     public partial class QSRC : System.ComponentModel.Component
     {

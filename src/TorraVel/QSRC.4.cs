@@ -6,7 +6,7 @@ using System.Net.Mail;
 using MNLead;
 using ADODB;
 
-namespace TorraVel
+namespace GSCtrl
 {	
 	/// <summary>
 	/// Summary description for QSRC.

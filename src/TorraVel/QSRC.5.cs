@@ -6,7 +6,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Net.Mail;
 
-namespace TorraVel
+namespace GSCtrl
 {
 	public partial class QSRC : System.ComponentModel.Component
 	{

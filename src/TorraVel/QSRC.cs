@@ -4,7 +4,7 @@ using System.Data.OleDb;
 using System.Collections;  // For ArrayLists.
 using System.Windows.Forms;
 
-namespace TorraVel
+namespace GSCtrl
 {
     public partial class QSRC
     {

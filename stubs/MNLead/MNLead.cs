@@ -1,0 +1,4 @@
+// Stand-in for the maker's MNLead library (not available here).
+namespace MNLead
+{
+}

@@ -1,0 +1,4 @@
+// Stand-in for the maker's PDRC library (not available here).
+namespace PDRC
+{
+}

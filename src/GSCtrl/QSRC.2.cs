@@ -124,8 +124,7 @@ namespace GSCtrl
         }
         
         /// <summary>
-        /// Same contract as GetProjectDefault, against m_GSUserDefaults. Here attribvalue serves
-        /// both the "F" and the other branch.
+        /// Same contract as GetProjectDefault, against m_GSUserDefaults.
         /// </summary>
         public string GetGSUserDefault(long defaultid)
         {
@@ -138,7 +137,7 @@ namespace GSCtrl
             typeGSUserDefaults typeUserDefault = (typeGSUserDefaults)m_GSUserDefaults[defaultid];
             if (typeUserDefault.attribtype == "F")
             {
-                szReturn = Convert.ToString(typeUserDefault.attribvalue, CultureInfo.CurrentCulture.NumberFormat);
+                szReturn = Convert.ToString(typeUserDefault.fattribvalue, CultureInfo.CurrentCulture.NumberFormat);
             }
             else
             {
@@ -720,9 +719,8 @@ namespace GSCtrl
         /// </summary>
         public void LoadItemQualityPlans(string szline)
         {
-            // One typeNote is reused for every plan. szNoteReference is never set in this method,
-            // so each plan uses the same dictionary key, and only the first of them reaches
-            // m_AllSelectedItemNotes.
+            // One typeNote is reused for every plan; each plan is keyed by its id, as the paint
+            // note is.
             typeNote onote = new typeNote();
 
             try
@@ -793,6 +791,7 @@ namespace GSCtrl
                for (int i = 0; i < QPids.Count; i++)
                {
                     lval = (long)QPids[i];
+                    onote.szNoteReference = lval.ToString();
                     if (m_bFactory == true)
                     {
                         if (IsQPStandard(lval) == false)

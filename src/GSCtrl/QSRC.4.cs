@@ -219,7 +219,7 @@ namespace GSCtrl
                 // step.
                 string sLinePlaceholders = string.Join(", ", System.Linq.Enumerable.Repeat("?", lineValues.Count));
                 string sqlString = "SELECT DISTINCT (C.PARAMVALUE) AS Designation ,I.ITP_ID, I.ITP_TYPE_ID,I.CONFIGURATOR_ID ";
-                sqlString += "FROM CONFIG AS C, QUOTE_ITP_HEADER AS I WHERE (((C.PARAMNAME)='QualityPlans.sITP ')";
+                sqlString += "FROM CONFIG AS C, QUOTE_ITP_HEADER AS I WHERE (((C.PARAMNAME)='QualityPlans.sITP')";
                 sqlString += "AND ((C.PARAMVALUE)=[I].[ITP_DESIGNATION])) AND C.LINE IN (" + sLinePlaceholders + " ) ;";
 
                 OleDbCommand myCommand = new System.Data.OleDb.OleDbCommand(sqlString, m_vnxconn);
@@ -583,7 +583,7 @@ namespace GSCtrl
             try
             {
                 sqlString = "SELECT COUNT(*) AS CNT FROM QUOTE_ITP_OPTIONWH WHERE ITP_ID = " + iITPId.ToString();
-                sqlString += "AND ITP_OPTION_ID >= 1000";
+                sqlString += " AND ITP_OPTION_ID >= 1000";
 
                 System.Data.OleDb.OleDbCommand myCommand = new System.Data.OleDb.OleDbCommand(sqlString, m_vnxconn);
                 System.Data.OleDb.OleDbDataReader r = myCommand.ExecuteReader();

@@ -193,7 +193,7 @@ namespace GSCtrl
 						break;
 					case 2:
 						sSql = "SELECT ITP_SUBCATEGORY_LNG.ITP_SUBCATEGORY_DESC AS DESCRIPTIION FROM ITP_SUBCATEGORY_LNG WHERE ";
-						sSql+="ITP_SUBCATEGORY_LNG.ITP_SUBCATEGORY_ID= " + iID.ToString() +"AND LANGUAGE_ID = " + m_LanguageID + " " ;
+						sSql+="ITP_SUBCATEGORY_LNG.ITP_SUBCATEGORY_ID= " + iID.ToString() +" AND LANGUAGE_ID = " + m_LanguageID + " " ;
 						break;
 				}
 				OleDbCommand cmd1 = new OleDbCommand(sSql,m_mnssconn);

@@ -229,7 +229,7 @@ namespace GSCtrl
             {
                 typeCONFIG config = (typeCONFIG)m_CONFIG[parmname];
                 if (config.paramvalue != config.deci1.ToString() && config.paramvalue != "" &&config.paramvalue !="."&&config.paramvalue !=",")
-                    return Convert.ToDouble(config.deci1); 
+                    return Convert.ToDouble(config.paramvalue); 
                 else
                 return config.deci1;
             }

@@ -21,6 +21,10 @@ namespace System.Data.OleDb
         private SqliteConnection m_conn;
         private string m_connStr = "";
 
+        public OleDbConnection() { }
+
+        public OleDbConnection(string connectionString) { m_connStr = connectionString; }
+
         static OleDbConnection()
         {
             SqliteFunction.RegisterFunction(typeof(JetVal));

@@ -1,11 +1,4 @@
 using System;
-using System.Data;
-using System.Data.OleDb;
-using System.Diagnostics;
-using Axmnpricing;
-using MNSSEL;
-using MNLead;
-using System.Windows.Forms;
 
 namespace GSCtrl
 {

@@ -1,17 +1,60 @@
-using System;
-using System.Linq;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
-using PDRC;
-using ADODB;
 
 namespace GSCtrl
 {
-    [ComSourceInterfaces(typeof(ISerialEvent))]
-    [ComVisible(true)]
-
     public partial class ucGuidedSell : UserControl
     {
+        /// <summary>
+        /// Empties the processing tab's results table (rows 1 to 14 of the eight cases) and its
+        /// message.
+        /// </summary>
+        private void ClearResults()
+        {
+            for (int i = 1; i <= 8; i++)
+            {
+                for (int ii = 1; ii <= 14; ii++)
+                {
+                    FindControlByName("tbCase" + i + "R" + ii, tabProcessing).Text = "";
+                }
+            }
+            tbMessage.Text = "";
+        }
+
+        /// <summary>
+        /// Text for a sizing flow-state flag, the codes SizeSolution sorts; 0 (not sized) and any
+        /// other code give "".
+        /// </summary>
+        private string GetFlowStateDesc(long flag)
+        {
+            switch (flag)
+            {
+                case 1:
+                    return "Subcritical";
+                case 2:
+                    return "Cavitating";
+                case 3:
+                    return "Flashing";
+                case 4:
+                    return "Incipient Cavitation";
+                case 5:
+                    return "Laminar";
+                case 6:
+                    return "Transitional";
+                case 8:
+                case 9:
+                case 10:
+                case 11:
+                case 12:
+                    return "See Sigma";
+                case 13:
+                    return "Critical";
+                case 14:
+                    return "Turbulent";
+                default:
+                    return "";
+            }
+        }
+
         /// <summary>
         /// Fills the results table for up to eight service cases. Each cell is a control named
         /// "tbCase" + case + "R" + row on tabProcessing, and which rows get filled depends on the

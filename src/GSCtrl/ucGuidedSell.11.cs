@@ -1,44 +1,32 @@
-using System;
-using System.Windows.Forms;
-using System.Runtime.InteropServices;
-using ADODB;
-using Microsoft.VisualBasic;
-using System.Runtime;
-
-
-using MNLead;
 using MNSSEL;
-using PDRC;
-using System.Runtime.CompilerServices;
 
 namespace GSCtrl
 {
-	[ComVisible(true), ComSourceInterfaces(typeof(ISerialEvent))]
 	public partial class ucGuidedSell : System.Windows.Forms.UserControl
 	{
-        private System.Windows.Forms.TabPage tabProcessing;
-		private System.Windows.Forms.ComboBox cmbLiquidVelocityUOM;
-		private System.Windows.Forms.TabPage tabOutput;
-		private System.Windows.Forms.TextBox tbCase4Heading;
-        private System.Windows.Forms.TextBox tbCase3Heading;
-        private System.Windows.Forms.TextBox tbCase2Heading;
-        private System.Windows.Forms.TextBox tbCase1Heading;
-		private System.Windows.Forms.TextBox tbCase8Heading;
-		private System.Windows.Forms.TextBox tbCase7Heading;
-		private System.Windows.Forms.TextBox tbCase6Heading;
-		private System.Windows.Forms.TextBox tbCase5Heading;
-		private System.Windows.Forms.TextBox tbFinalHeadingCase8;
-		private System.Windows.Forms.TextBox tbFinalHeadingCase7;
-		private System.Windows.Forms.TextBox tbFinalHeadingCase6;
-		private System.Windows.Forms.TextBox tbFinalHeadingCase5;
-		private System.Windows.Forms.TextBox tbFinalHeadingCase4;
-		private System.Windows.Forms.TextBox tbFinalHeadingCase3;
-        private System.Windows.Forms.TextBox tbFinalHeadingCase2;
-        private System.Windows.Forms.TextBox tbFinalHeadingCase1;
-		private System.Windows.Forms.TextBox tbFinalMessage;
-		private AxMNSSEL.AxMNSS axMNSS1;
+		// Fluid type ids of the service data (s_lFluidType) and of the fluid type option; Generic
+		// is two-phase.
+		private const int Liquid = 1;
+		private const int Gas = 2;
+		private const int Steam = 3;
+		private const int Generic = 4;
 
 		#region Final Result Display Function
+		/// <summary>
+		/// Empties the output tab's final results (rows 1 to 11 of the eight cases) and its message.
+		/// </summary>
+		private void ClearFinalResults()
+		{
+			for (int cases = 1; cases <= 8; cases++)
+			{
+				for (int j = 1; j <= 11; j++)
+				{
+					FindControlByName("tbFinalCase" + cases + "R" + j, tabOutput).Text = "";
+				}
+			}
+			tbFinalMessage.Text = "";
+		}
+
 		private void DisplayFinalResult(typeSolution solution)
 		{
 			// Clearing first matters because later steps write only some rows. Cases past the
@@ -512,6 +500,33 @@ namespace GSCtrl
 					break;
 				default:
 					break;
+			}
+		}
+		/// <summary>
+		/// Enables the rows of the processing grid that SetResultGridLabels names for the fluid
+		/// type (liquid 1 to 14, gas and steam 1 to 11, generic 1 to 3 and 5 to 7) and disables
+		/// the others.
+		/// </summary>
+		private void EnableResultGridRows(long fluidtypeid)
+		{
+			for(int i=1; i <= 14; i++)
+			{
+				bool bUsed = (fluidtypeid == Liquid) || (fluidtypeid != Generic && i <= 11) || (i <= 7 && i != 4);
+				for(int cases=1; cases <= 8; cases++)
+					FindControlByName("tbCase" + cases + "R" + i, this.tabProcessing).Enabled = bUsed;
+			}
+		}
+		/// <summary>
+		/// Enables the rows of the final output grid that SetFinalResultGridLabels names for the
+		/// fluid type (generic 1 to 3 and 5 to 7, the others 1 to 11) and disables the others.
+		/// </summary>
+		private void EnableFinalResultGridRows(long fluidtypeid)
+		{
+			for(int i=1; i <= 11; i++)
+			{
+				bool bUsed = (fluidtypeid != Generic) || (i <= 7 && i != 4);
+				for(int cases=1; cases <= 8; cases++)
+					FindControlByName("tbFinalCase" + cases + "R" + i, this.tabOutput).Enabled = bUsed;
 			}
 		}
 		/// <summary>

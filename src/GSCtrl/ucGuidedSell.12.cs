@@ -1,13 +1,6 @@
 using System;
-using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using ADODB;
-
-using MNLead;
-using PDRC;
-
-using System.Runtime.CompilerServices;
 
 namespace GSCtrl
 {
@@ -640,6 +633,17 @@ namespace GSCtrl
       return ret;
     }
 
+    /// <summary>
+    /// Fills arFinalSolutions anew with the good solutions, then the good ones with a warning. The
+    /// solution rows keep their index into this list in SubItems[9].
+    /// </summary>
+    private void ProcessAllGoodSolutions()
+    {
+      arFinalSolutions.Clear();
+      arFinalSolutions.AddRange(arGoodSolutions);
+      arFinalSolutions.AddRange(arWarningSolutions);
+    }
+
     private void butProceed_Click(object sender, System.EventArgs e)
     {
       // Analyze the set of good solutions marking the 
@@ -666,7 +670,7 @@ namespace GSCtrl
       }
 
       // Make the list box visible by clicking on the list pane
-      this.tcTabs.SelectedIndex = 5;
+      this.tcTabs.SelectedIndex = 4;
       this.tcTabs.Refresh();
 
     }
@@ -700,6 +704,20 @@ namespace GSCtrl
 
       }
     }
+    /// <summary>
+    /// One line for the solution list and CO_LINE.DESCRIPTION: line, size, rating, body material,
+    /// trim and Cv, for example "Line-A (4x3x4) in 300 Carbon Steel Linear Cv 42".
+    /// </summary>
+    private string DescribeSolution(typeSolution s)
+    {
+      bool bIn = (this.ItemLengthUOM == "in");
+      string szSize = Convert.ToString(bIn ? s.valve_sizein : s.valve_sizemm);
+      if (s.inlet_size_id != s.valve_size_id || s.valve_size_id != s.outlet_size_id)
+        szSize = "(" + (bIn ? s.inlet_sizein : s.inlet_sizemm) + "x" + szSize + "x" + (bIn ? s.outlet_sizein : s.outlet_sizemm) + ")";
+
+      return s.model_desc + " " + szSize + " " + ItemLengthUOM + " " + s.rating_class + " " + s.material + " " + s.trim_type + " Cv " + s.cv;
+    }
+
     private string DisplaySolutionDetails(typeSolution s)
     {
       string msg;

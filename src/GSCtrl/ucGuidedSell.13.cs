@@ -1,17 +1,6 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Data.SqlClient;
-
-using ADODB;
-
-using AxMNSSEL;
-
-
-
 
 namespace GSCtrl
 {
@@ -97,6 +86,11 @@ namespace GSCtrl
 				tbLabelRow9.Text = cmbRow9UOM.Text ;
 				tbLabelRow9.Refresh();
 				}
+			}
+
+		private void cmbResultRow9UOM_SelectedIndexChanged(object sender, System.EventArgs e)
+			{
+			// The combo is given no items, so no unit is chosen here; row 9 shows the sizing value.
 			}
 
 		private void cmbItem_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -323,6 +317,13 @@ namespace GSCtrl
 			LoadCombo(cmbPipeInSize) ;
 			LoadCombo(cmbPipeOutSize) ; 
 			
+			}
+
+		private void cmbLiquidVelocityUOM_SelectedIndexChanged(object sender, System.EventArgs e)
+			{
+			// Rows 9 and 10 of both result grids name the velocity unit in their labels.
+			SetResultGridLabels(getSelectedOptionId(cmbFluidType));
+			SetFinalResultGridLabels(getSelectedOptionId(cmbFluidType));
 			}
 
 

@@ -1,10 +1,4 @@
 using System;
-using System.Data;
-using System.Diagnostics;
-using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Data.OleDb;
-using System.Configuration;
 
 namespace GSCtrl
 {

@@ -1,18 +1,10 @@
-using ADODB;
-using MNSSEL;
-using Microsoft.Win32;
 using PDRC;
-using MNLead;
 using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.Odbc;
 using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using System.CodeDom;
 
 namespace GSCtrl
 {

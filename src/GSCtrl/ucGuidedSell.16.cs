@@ -1,15 +1,9 @@
 using System;
-using System.Text;
 using System.Data;
 using System.Data.Common;
-using System.Data.SqlClient;
 using System.Windows.Forms;
-using ADODB;
 using PDRC;
-using MNLead;
-using System.Security;
 using System.Security.Cryptography;
-
 
 namespace GSCtrl
 {
@@ -415,6 +409,11 @@ namespace GSCtrl
         private void tbCase1Row6Value_TextChanged(object sender, System.EventArgs e)
         {
 
+        }
+
+        private void tbMaxLift_TextChanged(object sender, System.EventArgs e)
+        {
+            ItemMaxTravelPCT = Convert.ToDouble(tbMaxLift.Text);
         }
 
        

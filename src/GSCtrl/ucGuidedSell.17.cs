@@ -1,13 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Threading;
-
-using ADODB;
-using MNLead;
-
 namespace GSCtrl
 {
     public partial class ucGuidedSell : System.Windows.Forms.UserControl

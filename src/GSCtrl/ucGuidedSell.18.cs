@@ -1,13 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
-using System.Drawing.Text;
-using System.Net.Mail;
-
-using ADODB;
-
 
 namespace GSCtrl
 {

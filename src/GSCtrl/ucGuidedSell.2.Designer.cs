@@ -55,6 +55,7 @@ public partial class ucGuidedSell : UserControl, IDisposable
     butChooseSolution.TabIndex = 291;
     butChooseSolution.Text = "Proceed to Final >>";
     butChooseSolution.UseVisualStyleBackColor = true;
+    butChooseSolution.Click += butProceed_Click;
     tbCase8R14.BorderStyle = BorderStyle.FixedSingle;
     tbCase8R14.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
     tbCase8R14.Location = new Point(730, 401);

@@ -1,18 +1,12 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using Microsoft.Win32.SafeHandles;
 
-using PDRC; // interface from PDRC.dll
-
 using Axmnpricing;
-using MNSSEL;
-using ADODB;
-using MNLead;
 
 namespace GSCtrl
 {
@@ -76,6 +70,8 @@ namespace GSCtrl
 		#endregion
 
         public event DataEvent dEvent;    // Delegate
+        public event DataEvent MyRefreshEvent;		// raised with "False" when the close button unloads the file
+        public event DataEvent TransferCompleteHandler;	// raised with "True" after a solution is transferred, "False" after the inputs only
 
 
         #region :: Contructors
@@ -323,6 +319,23 @@ namespace GSCtrl
 			// The lead database is expected as MNLead.mdb inside the folder returned by
 			// getLeadDbPath.
 			this.gsLead = new CGSLead(s);
+		}
+
+		/// <summary>
+		/// Folder of MNSS.mdb: the DataPath value that QSRC.ConnectToMNSS reads.
+		/// </summary>
+		private string getMnssDbPath()
+		{
+			Microsoft.Win32.RegistryKey MNSetupKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\DORVOZO\\ValSpeQ\\Paths");
+			return Convert.ToString(MNSetupKey.GetValue("DataPath"));
+		}
+
+		/// <summary>
+		/// Folder of MNLead.mdb, which is installed beside MNSS.mdb.
+		/// </summary>
+		private string getLeadDbPath()
+		{
+			return getMnssDbPath();
 		}
 
 		private void prepTab1Data()

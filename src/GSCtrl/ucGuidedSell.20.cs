@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using System.ComponentModel;
 using System.Drawing;
-using System.Collections.Generic;
 
 namespace GSCtrl
 {

@@ -1,16 +1,10 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
-using ADODB;
 using MNSSEL;
-using Axmnpricing;
-using MNLead;
 
 namespace GSCtrl
 {
-	[ComSourceInterfaces(typeof(ISerialEvent))]
-	[ComVisible(true)]
 	public partial class ucGuidedSell : System.Windows.Forms.UserControl
 	{
 		/// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using MNLead;
 using MNSSEL;
-using ADODB;
 using PDRC;
 using System.Data.OleDb;
 

@@ -1,10 +1,7 @@
 namespace GSCtrl
 {
     using System;
-    using System.Data.SqlClient;
-    using System.Drawing;
     using System.Windows.Forms;
-    using System.Security.Cryptography;
     using ADODB;
 
     public partial class ucGuidedSell : UserControl
@@ -693,6 +690,18 @@ namespace GSCtrl
 
                 lvBadSolutionProcessing.Items.Add(newitem);
                 Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// Shows the chosen rejected solution's results in the processing grid. The rows are added
+        /// in arBadSolutions order, so a row's index is its solution's index.
+        /// </summary>
+        private void lvBadSolutionProcessing_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (lvBadSolutionProcessing.SelectedIndices.Count > 0)
+            {
+                DisplayResult((typeSolution)arBadSolutions[lvBadSolutionProcessing.SelectedIndices[0]]);
             }
         }
 

@@ -1,22 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Security.Permissions;
-using System.Runtime.InteropServices;
-using System.Xml.Serialization;
-using ADODB;
-using MNSSEL;
-using PDRC;
-using System.Data.OleDb;
-using System.Xml.Schema;
-using System.Xml.Serialization.Configuration;
-using System.Configuration;
-
 
 namespace GSCtrl
 {
-    [ComSourceInterfaces(typeof(ocxGS.ISerialEvent))]
-    [ComVisible(true)]
     public partial class ucGuidedSell : UserControl, IDisposable
     {
         #region Functions

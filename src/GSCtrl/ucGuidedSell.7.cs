@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using PDRC;
 using System.Globalization;
-using ADODB;
 using System.Data.OleDb;
 
 namespace GSCtrl

@@ -1,10 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using ADODB;
-using MNLead;
-using PDRC;
-
 
 namespace GSCtrl
 {

@@ -1,9 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using GSCtrl;
-using PDRC;
 
 namespace GSCtrl
 {

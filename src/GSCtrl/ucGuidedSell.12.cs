@@ -65,7 +65,7 @@ namespace GSCtrl
       System.TimeSpan ts = et - st;
       if (CONSOLE_DEBUG) Console.WriteLine("     Generated " + recTrimVariationOptions.RecordCount + " trim variants in (" + ts.TotalSeconds + " seconds) for try for Actuator Sizing ... ");
 
-      if (recTrimVariationOptions.RecordCount > 0 && recTrimVariationOptions != null)
+      if (recTrimVariationOptions != null && recTrimVariationOptions.RecordCount > 0)
       {
         // Clear the list of trim variants to skip on next CV operation
         arChkTrimVariantsToSkip.Clear();
@@ -535,7 +535,7 @@ namespace GSCtrl
         atd.iLimitStopCloseID = GetFirst(actuationOptionsQueryInput, PDRC.Actuation.LIMIT_STOP_CLOSE); // limit stop closed
         atd.iCvAdjustmentOptionID = GetFirst(actuationOptionsQueryInput, PDRC.Actuation.CV_ADJUSTMENT); // Adjustable
         atd.iCylinderTubeMatlID = GetFirst(actuationOptionsQueryInput, PDRC.Actuation.CYLINDER_TUBE_MATERIAL); // cylinder material ID
-        atd.iTravelID = (int)atd.iTravelID;
+        atd.iTravelID = atd.ad.s_lTravelID;
 
         atd.iActuatorActionID = atd.ad.s_lActuatorActionID;
 
@@ -578,7 +578,7 @@ namespace GSCtrl
         
 
 
-        atd.iTravelID = (int)atd.iTravelID;
+        atd.iTravelID = atd.ad.s_lTravelID;
 
         // Update the actuatorTrimData array
         s.arActuatorTrimData.Add(atd);

@@ -288,8 +288,6 @@ namespace GSCtrl
                                 SetValue(axMNSS1.TrimDecimalPlaces(((MNSSEL.valveCalculationData)newValve.arServiceData[j]).inputDat.s_dT1).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(j + 1) + ".fRow6");
                                 //'z
                                 SetValue(axMNSS1.TrimDecimalPlaces(((MNSSEL.valveCalculationData)newValve.arServiceData[j]).inputDat.s_dZ).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(j + 1) + ".fRow8");
-                                //'mw
-                                SetValue(axMNSS1.TrimDecimalPlaces(((MNSSEL.valveCalculationData)newValve.arServiceData[j]).inputDat.s_dMW).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(j + 1) + ".fRow9");
                                 //'k
                                 SetValue(axMNSS1.TrimDecimalPlaces(((MNSSEL.valveCalculationData)newValve.arServiceData[j]).inputDat.s_dK).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(j + 1) + ".fRow10");
                             }
@@ -1668,8 +1666,6 @@ namespace GSCtrl
                             SetValue(axMNSS1.TrimDecimalPlaces(((arValveFinalMS).inputDat.s_dT1)).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(id + 1) + ".fRow6");
                             //'z
                             SetValue(axMNSS1.TrimDecimalPlaces(((arValveFinalMS).inputDat.s_dZ)).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(id + 1) + ".fRow8");
-                            //'mw
-                            SetValue(axMNSS1.TrimDecimalPlaces(((arValveFinalMS).inputDat.s_dMW)).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(id + 1) + ".fRow9");
                             //'k
                             SetValue(axMNSS1.TrimDecimalPlaces(((arValveFinalMS).inputDat.s_dK)).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(id + 1) + ".fRow10");
                         }

@@ -2,7 +2,6 @@ using PDRC;
 using System;
 using System.Data;
 using System.Data.Common;
-using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
@@ -125,13 +124,13 @@ namespace GSCtrl
 			DbParameter nameParam = Comm.CreateParameter();
 			nameParam.Value = sATTRIBNAME.ToString();
 			Comm.Parameters.Add(nameParam);
-			// Only OdbcException is caught and reported. Any other failure from the OLE DB command
-			// propagates, and then the command is not disposed.
+			// Only a DbException, as the OLE DB command throws, is caught and reported. Any other
+			// failure propagates, and then the command is not disposed.
 			try
 			{
 				Comm.ExecuteNonQuery();
 			}
-			catch (OdbcException e)
+			catch (DbException e)
 			{
 				MessageBox.Show("Problem with your user library file (vul).\r\n Unable to update your default: " + sATTRIBNAME + " with value " + sValue + "\r\n Contact ValSpeQ Support.");
 			}

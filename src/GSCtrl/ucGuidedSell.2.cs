@@ -788,7 +788,7 @@ namespace GSCtrl
 			
 			// Item 4 is read only when the list holds at least five entries. Checked selects valve
 			// type 6, and every other case, including a short list, falls back to type 1.
-			if(lvItemPreferredTypes.Items.Count > 3)
+			if(lvItemPreferredTypes.Items.Count > 4)
 			{
 				if (lvItemPreferredTypes.Items[4].Checked == true)
 				{

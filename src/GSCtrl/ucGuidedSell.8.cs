@@ -355,10 +355,10 @@ namespace GSCtrl
                 // The form is re-enabled here as well, because the retry path disables it again.
                 this.Enabled = true;
 
-                // The final result unit combos are copied from the velocity and length unit
-                // choices so displayed values use the same units.
-                cmbFinalResultRow9UOM.Text = cmbLiquidVelocityUOM.Text;
-                cmbFinalResultRow10UOM.Text = cmbLengthUOM.Text;
+                // The final result unit combos are copied from the length (row 9, a diameter) and
+                // velocity (row 10) unit choices so displayed values use the same units.
+                cmbFinalResultRow9UOM.Text = cmbLengthUOM.Text;
+                cmbFinalResultRow10UOM.Text = cmbLiquidVelocityUOM.Text;
                 // The first row is checked. It is the cheapest priced good result when any good
                 // result exists; otherwise it is the first intermediate row.
                 if (lvSolutions.Items.Count > 0) { lvSolutions.Items[0].Checked = true; }

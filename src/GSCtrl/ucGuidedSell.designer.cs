@@ -1170,7 +1170,6 @@ namespace GSCtrl {
             this.lvBadSolutionProcessing.GridLines = true;
             this.lvBadSolutionProcessing.Location = new System.Drawing.Point(15, 16);
             this.lvBadSolutionProcessing.Name = "lvBadSolutionProcessing";
-            this.lvBadSolutionProcessing.OwnerDraw = true;
             this.lvBadSolutionProcessing.Size = new System.Drawing.Size(976, 144);
             this.lvBadSolutionProcessing.TabIndex = 4;
             this.lvBadSolutionProcessing.UseCompatibleStateImageBehavior = false;

@@ -1,10 +1,4 @@
 using System;
-using System.Data;
-using System.Diagnostics;
-using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Data.OleDb;
-using System.Configuration;
 
 namespace GSCtrl
 {
@@ -294,8 +288,6 @@ namespace GSCtrl
                                 SetValue(axMNSS1.TrimDecimalPlaces(((MNSSEL.valveCalculationData)newValve.arServiceData[j]).inputDat.s_dT1).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(j + 1) + ".fRow6");
                                 //'z
                                 SetValue(axMNSS1.TrimDecimalPlaces(((MNSSEL.valveCalculationData)newValve.arServiceData[j]).inputDat.s_dZ).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(j + 1) + ".fRow8");
-                                //'mw
-                                SetValue(axMNSS1.TrimDecimalPlaces(((MNSSEL.valveCalculationData)newValve.arServiceData[j]).inputDat.s_dMW).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(j + 1) + ".fRow9");
                                 //'k
                                 SetValue(axMNSS1.TrimDecimalPlaces(((MNSSEL.valveCalculationData)newValve.arServiceData[j]).inputDat.s_dK).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(j + 1) + ".fRow10");
                             }
@@ -1674,8 +1666,6 @@ namespace GSCtrl
                             SetValue(axMNSS1.TrimDecimalPlaces(((arValveFinalMS).inputDat.s_dT1)).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(id + 1) + ".fRow6");
                             //'z
                             SetValue(axMNSS1.TrimDecimalPlaces(((arValveFinalMS).inputDat.s_dZ)).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(id + 1) + ".fRow8");
-                            //'mw
-                            SetValue(axMNSS1.TrimDecimalPlaces(((arValveFinalMS).inputDat.s_dMW)).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(id + 1) + ".fRow9");
                             //'k
                             SetValue(axMNSS1.TrimDecimalPlaces(((arValveFinalMS).inputDat.s_dK)).ToString(), "Parameters.Sizing.ServiceData.ServiceConditions.Condition" + System.Convert.ToString(id + 1) + ".fRow10");
                         }

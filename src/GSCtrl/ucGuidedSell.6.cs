@@ -61,7 +61,7 @@ namespace GSCtrl
                 {
                     newData.generalDat.s_lApplicationTypeID = this.GetComboSelectedOptionID(this.cmbApplicationType);
                     newData.generalDat.s_lFluidType = this.GetComboSelectedOptionID(this.cmbFluidType);
-                    newData.generalDat.s_lCalculationTypeID = 1L;
+                    newData.generalDat.s_lCalculationTypeID = 1;
                     newData.generalDat.s_sFluidName = this.cmbFluidName.Text;
                     newData.generalDat.s_sFluidStandardCustom = this.cmbFluidStandardCustom.Text;
                     newData.generalDat.s_dCvOversizeFactor = 1.0;
@@ -185,7 +185,7 @@ namespace GSCtrl
                             // defaults further down.
                             if (s_dMW > 30.06)
                             {
-                                newData.outputDat.s_lMessageNumber = 4014L;
+                                newData.outputDat.s_lMessageNumber = 4014;
                             }
                         }
                         else
@@ -279,8 +279,8 @@ namespace GSCtrl
                     newData.outputDat.s_dFLc = 0.0;
                     newData.outputDat.s_dMo = 0.0;
                     newData.outputDat.s_dM2 = 0.0;
-                    newData.outputDat.s_lFlowStateFlag = 0L;
-                    newData.outputDat.s_lMessageNumber = 0L;
+                    newData.outputDat.s_lFlowStateFlag = 0;
+                    newData.outputDat.s_lMessageNumber = 0;
                     newData.outputDat.s_dFlashing = 0.0;
                 }
                 catch (FormatException exception)

@@ -4,6 +4,7 @@
 # the registry value DataPath (Mono's registry) and the user library in the Personal folder.
 #   bash stubs/make-sample.sh [DIR]      (default: sample-data in the checkout)
 set -euo pipefail
+shopt -s nullglob # a data glob that matches no file (no lead data yet) adds nothing
 top=$(cd "$(dirname "$0")/.." && pwd)
 dir=$(mkdir -p "${1:-$top/sample-data}" && cd "${1:-$top/sample-data}" && pwd)
 schema=$top/src/GSCtrl/Schema
@@ -11,7 +12,7 @@ data=$top/stubs/data
 build() { # build DB FILE...
     local db=$1; shift
     rm -f "$db"
-    cat "$@" | sqlite3 -bail "$db"
+    cat /dev/null "$@" | sqlite3 -bail "$db"
 }
 build "$dir/MNSS.mdb" "$schema/mnss.sql" "$data"/mnss*.sql
 build "$dir/MNLead.mdb" "$data"/lead*.sql

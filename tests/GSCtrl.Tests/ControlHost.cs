@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace GSCtrl.Tests
+{
+    /// <summary>
+    /// Drives the control as the example host joins it: a window holding it, a fresh copy of the sample quote
+    /// attached, and the control's own private controls and handlers reached by name.
+    /// </summary>
+    public sealed class ControlHost : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        public readonly Form Form = new Form();
+        public readonly ucGuidedSell Control;
+        public readonly string Quote = SampleData.Quote();
+        public readonly List<string> Events = new List<string>();
+
+        public ControlHost(string sItem = null)
+        {
+            Control = GSHost.Program.Attach(Form, Quote, sItem);
+            Control.dEvent += v => Events.Add("dEvent " + v);
+            Control.MyRefreshEvent += v => Events.Add("MyRefreshEvent " + v);
+            Control.TransferCompleteHandler += v => Events.Add("TransferCompleteHandler " + v);
+        }
+
+        /// <summary>A private field of the control (a child control, a list, a value).</summary>
+        public T Get<T>(string name)
+        {
+            return (T)typeof(ucGuidedSell).GetField(name, Any).GetValue(Control);
+        }
+
+        /// <summary>Calls a private method of the control, such as an event handler.</summary>
+        public object Call(string name, params object[] args)
+        {
+            return typeof(ucGuidedSell).GetMethod(name, Any).Invoke(Control, args);
+        }
+
+        /// <summary>
+        /// While the returned object lives, every modal dialog that opens (message box, pass-phrase dialog) is
+        /// handed to answer, which fills and closes it, and its text is kept in Dialogs.
+        /// </summary>
+        public IDisposable AnswerDialogs(Action<Form> answer, List<string> dialogs = null)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f != Form && f.Modal && f.Visible)
+                    {
+                        if (dialogs != null)
+                            dialogs.Add(f.Text + ": " + AllText(f));
+                        answer(f);
+                        return;
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static string AllText(Control c)
+        {
+            // Mono's message box paints its text from a field instead of a child label.
+            FieldInfo msg = c.GetType().GetField("msgbox_text", Any);
+            string s = c is TextBoxBase ? "" : c.Text + (msg == null ? "" : " " + msg.GetValue(c));
+            foreach (Control child in c.Controls)
+                s += " " + AllText(child);
+            return s.Trim();
+        }
+
+        public void Dispose()
+        {
+            Control.Dispose();
+            Form.Dispose();
+        }
+    }
+}

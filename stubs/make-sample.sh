@@ -25,7 +25,7 @@ vul=$(grep -o '\\\\[A-Za-z]*\.vul' "$src" | head -1 | sed 's/^\\\\//')
 build "$dir/$vul" "$schema/vul.sql" "$data/vul.sql"
 personal=${HOME:?}
 cp "$dir/$vul" "$personal/$vul"
-reg=/etc/mono/registry/LocalMachine/$key
+reg=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/$key
 mkdir -p "$reg"
 printf '<values>\n<value name="DataPath"\ntype="string">%s</value>\n</values>\n' "$dir" > "$reg/values.xml"
 echo "sample data in $dir; user library $personal/$vul; DataPath set under $reg"

@@ -25,7 +25,7 @@ namespace GSCtrl.Tests
 
         private static string Build()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gsctrl-sample");
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data");
             Process p = Process.Start(new ProcessStartInfo("bash", "stubs/make-sample.sh " + dir)
                 { WorkingDirectory = Root, UseShellExecute = false });
             p.WaitForExit();

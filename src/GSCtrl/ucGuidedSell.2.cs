@@ -322,12 +322,11 @@ namespace GSCtrl
 		}
 
 		/// <summary>
-		/// Folder of MNSS.mdb: the DataPath value that QSRC.ConnectToMNSS reads.
+		/// Folder of MNSS.mdb, as QSRC.ConnectToMNSS found it from the registry value DataPath.
 		/// </summary>
 		private string getMnssDbPath()
 		{
-			Microsoft.Win32.RegistryKey MNSetupKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\DORVOZO\\ValSpeQ\\Paths");
-			return Convert.ToString(MNSetupKey.GetValue("DataPath"));
+			return System.IO.Path.GetDirectoryName(m_QSRC.m_mnssconn.DataSource);
 		}
 
 		/// <summary>

@@ -482,7 +482,7 @@ namespace GSCtrl
 				// Get the template comment from the QUOTE_ITP_HEADER table.
 				SQL = "SELECT ITP_COMMENT FROM QUOTE_ITP_HEADER WHERE ITP_DESIGNATION = ? ";
 				System.Data.OleDb.OleDbCommand cmd = new OleDbCommand(SQL, this.m_vnxconn);
-				cmd.Parameters.AddWithValue("@ITP_DESIGNATION", sITPDegisnation.ToString() + " ");
+				cmd.Parameters.AddWithValue("@ITP_DESIGNATION", sITPDegisnation.ToString());
 				System.Data.OleDb.OleDbDataReader reader = cmd.ExecuteReader();
 				while (reader.Read())
 				{

@@ -292,13 +292,17 @@ INSERT INTO CONFIG VALUES
  (3, 'Parameters.FactoryData.QualityPlans.General.Painting.sPaint', 'Zinc silicate RAL 9006', NULL, NULL, 965222),
  (3, 'QualityPlans.sCustomPaintNoteRef', '214460', NULL, NULL, NULL);
 
--- Line 4: accessory (actuator and positioner kit), no ITP.
+-- Line 4: accessory (actuator and positioner kit), no ITP; its actuator action is entered by hand
+-- (custom flag stored as True).
 INSERT INTO CONFIG VALUES
  (4, 'Parameters.ItemData.sItem', '104', NULL, NULL, NULL),
  (4, 'Parameters.ItemData.sValveTag', 'FY-1101', NULL, NULL, NULL),
  (4, 'Parameters.Sizing.ValveActuator.Actuator.sSize', '70', NULL, NULL, NULL),
  (4, 'Parameters.Sizing.ValveActuator.Actuator.svsSize', '100 sq in (oversize)', NULL, NULL, NULL),
  (4, 'Special.Actuator.bSize', '-1', NULL, NULL, NULL),
+ (4, 'Parameters.Sizing.ValveActuator.Actuator.sAction', 'Air to close, reversed on site', NULL, NULL, NULL),
+ (4, 'Parameters.Sizing.ValveActuator.Actuator.iAction', '2', NULL, NULL, NULL),
+ (4, 'Special.Actuator.bAction', 'True', NULL, NULL, NULL),
  (4, 'Parameters.Pricing.iFactory', '1', NULL, NULL, NULL),
  (4, 'Parameters.Pricing.Base.SubAssemblies.fACTListPrice', '2600', 2600, NULL, NULL),
  (4, 'Parameters.Pricing.Base.SubAssemblies.fACTConsumerNet', '2340', 2340, NULL, NULL),

@@ -1,5 +1,6 @@
 -- Sample rows of the user library (.vul), for the tables of src/GSCtrl/Schema/vul.sql.
 -- Guided-sell user defaults: each value (read by id) is followed by the id of the chosen option.
+-- Type F values are read from FATTRIBVALUE (62.5), not from the text (62.50).
 -- SEC_PRICE_LIST stays empty: no price list is unlocked, so the pass-phrase check asks.
 INSERT INTO GS_USERDEFAULTS VALUES
  (3, 'Preferred: globe reciprocating', 'GSDefGlobeReciprocating', '-1', 'B', 0, 'jmarsh'),
@@ -28,7 +29,7 @@ INSERT INTO GS_USERDEFAULTS VALUES
  (26, 'Fail position', 'GSDefFailPosition', 'Fail Closed', 'S', 0, 'jmarsh'),
  (27, 'Fail position id', 'GSDefFailPositionID', '1', 'I', 0, 'jmarsh'),
  (28, 'Handwheel', 'GSDefHandWheel', '0', 'B', 0, 'jmarsh'),
- (29, 'Available supply pressure', 'GSDefAvailableSupply', '62.5', 'F', 62.5, 'jmarsh'),
+ (29, 'Available supply pressure', 'GSDefAvailableSupply', '62.50', 'F', 62.5, 'jmarsh'),
  (30, 'Positioner type', 'GSDefPositionerType', 'Digital', 'S', 0, 'jmarsh'),
  (31, 'Positioner type id', 'GSDefPositionerTypeID', '1', 'I', 0, 'jmarsh'),
  (32, 'Positioner model', 'GSDefPositionerModel', 'DP-10', 'S', 0, 'jmarsh'),

@@ -392,12 +392,12 @@ namespace GSCtrl
 			//-------------------------------
 			// Load Controls
 			//-------------------------------
-			LoadControlsTab3();
-
 			if (bisfirst)
 			{
 				LoadValveTypes(ref lvItemPreferredTypes, true);
 			}
+
+			LoadControlsTab3();
 
 			// The list must hold at least six items, or this indexing throws. A checked regulator
 			// entry (item 5) loads the regulator positioners.

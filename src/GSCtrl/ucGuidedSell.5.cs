@@ -97,7 +97,7 @@ namespace GSCtrl
                 // positioner would keep the "-" placeholder.
                 if (cmbPositioneType.Text != "-" && c.Name == "cmbPosAirSetGauge" && oldvalue == "-" && !lvItemPreferredTypes.Items[5].Checked && c.Items.Count > 1)
                     c.Text = "1.5 inch st. st.";
-                else if (cmbPositioneType.Text == "-")
+                else if (cmbPositioneType.Text == "-" && c.Name.StartsWith("cmbPos"))
                     c.Text = "-";
                 else
                     c.Text = oldvalue;

@@ -18,7 +18,7 @@ namespace AxMNSSEL
         private static readonly Dictionary<string, double> m_Units = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase)
         {
             { "Ppsi", 1 }, { "Pbar", 14.5038 }, { "PkPa", 0.145038 }, { "PMPa", 145.038 }, { "Pkg/cm2", 14.2233 },
-            { "Qgpm", 8.020833 }, { "Qm3/h", 35.3147 }, { "Ql/min", 2.11888 }, { "Ql/s", 127.133 },
+            { "Qgpm", 8.020833 }, { "QUSGPM", 8.020833 }, { "Qm3/h", 35.3147 }, { "Ql/min", 2.11888 }, { "Ql/s", 127.133 },
             { "Sscfh", 1 }, { "Sscfm", 60 }, { "SNm3/h", 37.326 }, { "SSm3/h", 35.383 }, { "SMMSCFD", 41666.7 },
             { "Wlb/h", 1 }, { "Wkg/h", 2.20462 }, { "Wt/h", 2204.62 },
             { "Vft/s", 1 }, { "Vm/s", 3.28084 }, { "Lin", 1 }, { "Lmm", 1 / 25.4 }
@@ -225,7 +225,7 @@ namespace AxMNSSEL
             lp.s_dFb = 0.96 - 0.28 * Math.Sqrt(s[1] / dPc);
         }
 
-        // Z (generalized virial correlation), MW as gravity to air (the caller multiplies by 29), k, critical pressure
+        // Z (generalized virial correlation), MW, k, critical pressure
         // and temperature of a standard gas at its inlet pressure and temperature (not below saturation).
         public void getGasProperties(ref gasProperty gp)
         {
@@ -239,7 +239,7 @@ namespace AxMNSSEL
                 dT = s[0];
             double dTr = (dT + 459.67) / (v[3] + 459.67);
             gp.s_dZ = 1 + (0.083 - 0.422 / Math.Pow(dTr, 1.6) + v[4] * (0.139 - 0.172 / Math.Pow(dTr, 4.2))) * dP / v[2] / dTr;
-            gp.s_dMW = v[0] / AIR_MW;
+            gp.s_dMW = v[0];
             gp.s_dK = v[1];
             gp.s_dPc = convertPressure(v[2], "psi a", getAbsPressureUM(gp.s_sPressureUM));
             gp.s_dTc = FromDegF(v[3], gp.s_sTemperatureUM);

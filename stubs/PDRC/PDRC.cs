@@ -186,20 +186,23 @@ namespace PDRC
         }
 
         // PDRC_LIST names the row set (ROWSET) of a list and the configuration properties (ON1, ON2) whose
-        // values narrow it (KEY1, KEY2; a null KEY applies to any value). A list without a PDRC_LIST row is
-        // its own row set and is not narrowed. Rows come in the order they were stored.
+        // values narrow it (KEY1, KEY2; a null KEY applies to any value), and the one (ATLEAST) whose value TEXT2
+        // must reach. A list without a PDRC_LIST row is its own row set and is not narrowed. Rows come in the
+        // order they were stored.
         private Recordset Options(IConfiguration qi, string list)
         {
-            object rowset = list, key1 = null, key2 = null;
-            Recordset rs = Query("SELECT ROWSET, ON1, ON2 FROM PDRC_LIST WHERE LIST = ?", list);
+            object rowset = list, key1 = null, key2 = null, least = null;
+            Recordset rs = Query("SELECT ROWSET, ON1, ON2, ATLEAST FROM PDRC_LIST WHERE LIST = ?", list);
             if (rs != null)
             {
                 rowset = rs.Fields[0].Value;
                 key1 = Key(qi, rs.Fields[1].Value);
                 key2 = Key(qi, rs.Fields[2].Value);
+                least = Key(qi, rs.Fields[3].Value);
             }
             return Query("SELECT ID, TEXT, TEXT2 FROM PDRC_OPTION WHERE LIST = ? AND (KEY1 IS NULL OR KEY1 = ?) " +
-                "AND (KEY2 IS NULL OR KEY2 = ?) ORDER BY rowid", rowset, key1, key2);
+                "AND (KEY2 IS NULL OR KEY2 = ?) AND (? IS NULL OR CAST(TEXT2 AS REAL) >= ?) ORDER BY rowid",
+                rowset, key1, key2, least, least);
         }
 
         private static object Key(IConfiguration qi, object property)

@@ -4,10 +4,11 @@
 --   list in the order they were inserted. LIST is the enum member's name, or the row set PDRC_LIST gives it.
 --   KEY1/KEY2 narrow a row to the value of the configuration property that PDRC_LIST.ON1/ON2 names; a null KEY
 --   applies to any value.
--- PDRC_LIST: for an enum member, the row set it reads (ROWSET) and the properties that narrow it (ON1, ON2).
+-- PDRC_LIST: for an enum member, the row set it reads (ROWSET) and the properties that narrow it (ON1, ON2), and
+--   the property whose value TEXT2, a number, must reach (ATLEAST: the rating classes from the minimum rating up).
 -- PDRC_MODEL, PDRC_CANDIDATE, view PDRC_SOLUTION: the candidate valves of GetSolutions. Sizes, rating classes,
 --   body materials and end types are ids of the lists iINPIPESIZE, iRATINGCLASS, ValveBodyMaterial (KEY1) and
---   iENDTYPE; rating is the class number (TEXT2 of iRATINGCLASS).
+--   iENDTYPE; rating is the ASME class number a class stands for (TEXT2 of iRATINGCLASS).
 -- PDRC_TRIM: the trim variants of GetActuatorSizingData (VALVE_MODEL_ID null: offered for every model).
 -- PDRC_MESSAGE: sizing-message severities (1 reject, 2 warning, 3 good).
 
@@ -24,7 +25,8 @@ CREATE TABLE PDRC_LIST (
     LIST TEXT COLLATE NOCASE PRIMARY KEY,
     ROWSET TEXT COLLATE NOCASE NOT NULL,
     ON1 TEXT COLLATE NOCASE,
-    ON2 TEXT COLLATE NOCASE
+    ON2 TEXT COLLATE NOCASE,
+    ATLEAST TEXT COLLATE NOCASE
 );
 
 CREATE TABLE PDRC_MODEL (
@@ -100,6 +102,7 @@ CREATE TABLE PDRC_MESSAGE (
     DESCRIPTION TEXT COLLATE NOCASE
 );
 
+INSERT INTO PDRC_LIST VALUES ('iRATINGCLASS', 'iRATINGCLASS', 'iRatingSystemID', NULL, 'dMinReqdRating');
 INSERT INTO PDRC_LIST (LIST, ROWSET, ON1, ON2) VALUES
 ('iOUTPIPESIZE', 'iINPIPESIZE', NULL, NULL),
 ('iINPIPESCHEDULE', 'iINPIPESCHEDULE', 'iInletPipeSizeID', NULL),
@@ -115,7 +118,6 @@ INSERT INTO PDRC_LIST (LIST, ROWSET, ON1, ON2) VALUES
 ('iFLUIDTYPE', 'iFLUIDTYPE', 'iApplicationTypeID', NULL),
 ('FLUID_TYPE', 'iFLUIDTYPE', 'iApplicationTypeID', NULL),
 ('iFLUIDNAME', 'iFLUIDNAME', 'iFluidTypeID', NULL),
-('iRATINGCLASS', 'iRATINGCLASS', 'iRatingSystemID', NULL),
 ('iENDTYPE', 'iENDTYPE', 'iRatingSystemID', NULL),
 ('iSERVICE', 'iSERVICE', 'iValveTypeID', NULL),
 ('iFAILSAFE4', 'iFAILSAFE4', 'iValveTypeID', NULL),
@@ -150,9 +152,9 @@ INSERT INTO PDRC_LIST (LIST, ROWSET, ON1, ON2) VALUES
 ('LIMIT_STOP_CLOSE', 'LIMIT_STOP_CLOSE', 'iActuatorLimitStopOpenID', NULL),
 ('CV_ADJUSTMENT', 'CV_ADJUSTMENT', 'iActuatorLimitStopOpenID', NULL);
 
--- Process data: application and fluid types, fluid names, units.
+-- Process data: application and fluid types, fluid names, units (metric first).
 INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
-('iAPPLICATIONTYPE', NULL, 1, 'General Service'), ('iAPPLICATIONTYPE', NULL, 2, 'Liquid Service'),
+('iAPPLICATIONTYPE', NULL, 1, 'General service'), ('iAPPLICATIONTYPE', NULL, 2, 'Liquid Service'),
 ('iAPPLICATIONTYPE', NULL, 3, 'Gas Service'), ('iAPPLICATIONTYPE', NULL, 4, 'Saturated Steam'),
 ('iAPPLICATIONTYPE', NULL, 5, 'Superheated Steam'),
 ('iFLUIDTYPE', 1, 1, 'Liquid'), ('iFLUIDTYPE', 1, 2, 'Gas'), ('iFLUIDTYPE', 1, 3, 'Steam'),
@@ -164,16 +166,16 @@ INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
 ('iFLUIDNAME', 2, 7, 'Air'), ('iFLUIDNAME', 2, 8, 'Nitrogen'), ('iFLUIDNAME', 2, 9, 'Methane'),
 ('iFLUIDNAME', 2, 3, 'Carbon Dioxide'), ('iFLUIDNAME', 2, 2, 'Ammonia'),
 ('iFLUIDNAME', 3, 10, 'Steam'), ('iFLUIDNAME', 4, 1, 'Water'),
-('iFLOWRATE', NULL, 1, 'gpm'), ('iFLOWRATE', NULL, 2, 'm3/h'), ('iFLOWRATE', NULL, 3, 'l/min'),
-('iGASFLOWRATE', NULL, 1, 'scfh'), ('iGASFLOWRATE', NULL, 2, 'Nm3/h'),
-('iSTEAMFLWRTE', NULL, 1, 'lb/h'), ('iSTEAMFLWRTE', NULL, 2, 'kg/h'),
-('iINLETPRESSUREUNIT', NULL, 1, 'psig'), ('iINLETPRESSUREUNIT', NULL, 2, 'psia'),
+('iFLOWRATE', NULL, 2, 'm3/h'), ('iFLOWRATE', NULL, 1, 'USGPM'), ('iFLOWRATE', NULL, 3, 'l/min'),
+('iGASFLOWRATE', NULL, 2, 'Nm3/h'), ('iGASFLOWRATE', NULL, 1, 'SCFH'),
+('iSTEAMFLWRTE', NULL, 2, 'kg/h'), ('iSTEAMFLWRTE', NULL, 1, 'lb/h'),
 ('iINLETPRESSUREUNIT', NULL, 3, 'barg'), ('iINLETPRESSUREUNIT', NULL, 4, 'bara'),
+('iINLETPRESSUREUNIT', NULL, 1, 'psig'), ('iINLETPRESSUREUNIT', NULL, 2, 'psia'),
 ('iINLETPRESSUREUNIT', NULL, 5, 'kPag'), ('iINLETPRESSUREUNIT', NULL, 6, 'kPaa'),
-('iINLETTEMPERATUREUNIT', NULL, 1, 'F'), ('iINLETTEMPERATUREUNIT', NULL, 2, 'C'),
-('iLIQUIDVELOCITYUNIT', NULL, 1, 'ft/s'), ('iLIQUIDVELOCITYUNIT', NULL, 2, 'm/s'),
+('iINLETTEMPERATUREUNIT', NULL, 2, 'deg C'), ('iINLETTEMPERATUREUNIT', NULL, 1, 'deg F'),
+('iLIQUIDVELOCITYUNIT', NULL, 2, 'm/s'), ('iLIQUIDVELOCITYUNIT', NULL, 1, 'ft/s'),
 ('iLENGTHUNIT', NULL, 1, 'in'), ('iLENGTHUNIT', NULL, 2, 'mm'),
-('iCOND1UNIT', NULL, 1, 'psi'), ('iCOND1UNIT', NULL, 2, 'bar'), ('iCOND1UNIT', NULL, 3, 'kPa'),
+('iCOND1UNIT', NULL, 2, 'barg'), ('iCOND1UNIT', NULL, 1, 'psig'), ('iCOND1UNIT', NULL, 3, 'kPag'),
 ('iGASDENSITYUNIT', NULL, 41, 'MW'), ('iGASDENSITYUNIT', NULL, 52, 'G'),
 ('iGASDENSITYUNIT', NULL, 53, 'lb/ft3'), ('iGASDENSITYUNIT', NULL, 54, 'kg/m3');
 
@@ -185,9 +187,9 @@ INSERT INTO PDRC_OPTION (LIST, ID, TEXT, TEXT2) VALUES
 ('iINPIPESIZE', 150, '6', '150'), ('iINPIPESIZE', 200, '8', '200');
 
 INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
-('iINPIPESCHEDULE', NULL, 40, 'Sch 40'), ('iINPIPESCHEDULE', NULL, 80, 'Sch 80'),
-('iINPIPESCHEDULE', 15, 160, 'Sch 160'), ('iINPIPESCHEDULE', 25, 160, 'Sch 160'),
-('iINPIPESCHEDULE', 40, 160, 'Sch 160'), ('iINPIPESCHEDULE', 50, 160, 'Sch 160'), ('PIPE_OD', 15, 0.84, '21.3'),
+('iINPIPESCHEDULE', NULL, 40, '40'), ('iINPIPESCHEDULE', NULL, 80, '80'),
+('iINPIPESCHEDULE', 15, 160, '160'), ('iINPIPESCHEDULE', 25, 160, '160'),
+('iINPIPESCHEDULE', 40, 160, '160'), ('iINPIPESCHEDULE', 50, 160, '160'), ('PIPE_OD', 15, 0.84, '21.3'),
 ('PIPE_OD', 25, 1.315, '33.4'), ('PIPE_OD', 40, 1.9, '48.3'), ('PIPE_OD', 50, 2.375, '60.3'),
 ('PIPE_OD', 80, 3.5, '88.9'), ('PIPE_OD', 100, 4.5, '114.3'), ('PIPE_OD', 150, 6.625, '168.3'),
 ('PIPE_OD', 200, 8.625, '219.1'), ('svsInletPipeSize', 15, 15, '8'), ('svsInletPipeSize', 25, 25, '30'),
@@ -207,9 +209,9 @@ INSERT INTO PDRC_OPTION (LIST, KEY1, KEY2, ID, TEXT) VALUES
 -- Valve: types (the control lists 1, 2, 4, 5, 6, 8 and addresses them by position), generic body materials,
 -- body materials (KEY1 the specific material id: ID/TEXT its generic material, TEXT2 its name), packing groups,
 -- packings (ValvePacking: KEY1 the packing, ID/TEXT its group; PACKING_MATERIAL: KEY1 the group or -9999 "No
--- Preference"), rating systems and classes (TEXT2 the class number), end types by rating system, leakage
--- classes, trim characteristics, three-way services, fail positions by valve type, actuator actions, bonnet
--- types by valve type, number of stages by trim type.
+-- Preference"), rating systems and classes (TEXT2 the ASME class number; for a PN class, the one it stands for),
+-- end types by rating system, leakage classes, trim characteristics, three-way services, fail positions by valve
+-- type, actuator actions, bonnet types by valve type, number of stages by trim type.
 INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
 ('Valve', NULL, 1, 'Globe, Reciprocating'), ('Valve', NULL, 2, 'Globe, Rotary'),
 ('Valve', NULL, 3, 'Butterfly, Rotary'), ('Valve', NULL, 4, 'Ball, Rotary'),
@@ -238,6 +240,7 @@ INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
 ('iePST_NumberOfStages', NULL, 1, '1 stage');
 
 INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT, TEXT2) VALUES
+('ValveBodyMaterial', 1, 104, 'Carbon Steel', 'ASTM A216 WCB'),
 ('ValveBodyMaterial', 201, 104, 'Carbon Steel', 'ASTM A216 WCC'),
 ('ValveBodyMaterial', 202, 163, 'Stainless Steel', 'ASTM A351 CF8M'),
 ('ValveBodyMaterial', 203, 230, 'Chrome Moly', 'ASTM A217 WC9'),
@@ -246,27 +249,27 @@ INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT, TEXT2) VALUES
 ('ValveBodyMaterial', 206, 574, 'Alloy 20', 'ASTM A351 CN7M'), ('iRATINGCLASS', 1, 1, 'Class 150', '150'),
 ('iRATINGCLASS', 1, 2, 'Class 300', '300'), ('iRATINGCLASS', 1, 3, 'Class 600', '600'),
 ('iRATINGCLASS', 1, 4, 'Class 900', '900'), ('iRATINGCLASS', 1, 5, 'Class 1500', '1500'),
-('iRATINGCLASS', 1, 6, 'Class 2500', '2500'), ('iRATINGCLASS', 2, 11, 'PN 16', '16'),
-('iRATINGCLASS', 2, 12, 'PN 40', '40'), ('iRATINGCLASS', 2, 13, 'PN 63', '63'),
-('iRATINGCLASS', 2, 14, 'PN 100', '100');
+('iRATINGCLASS', 1, 6, 'Class 2500', '2500'), ('iRATINGCLASS', 2, 11, 'PN 16', '150'),
+('iRATINGCLASS', 2, 12, 'PN 40', '300'), ('iRATINGCLASS', 2, 13, 'PN 63', '600'),
+('iRATINGCLASS', 2, 14, 'PN 100', '600');
 
 -- Positioner (KEY1 as PDRC_LIST names: type, model, airset, gauge, agency, approval, double acting, fail
 -- position) and tubing (KEY1 the tubing material; sizes are FITTING_SIZE_IDs) lists, actuation lists.
 INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
 ('iPOSTYPE4', NULL, 1, 'Pneumatic'), ('iPOSTYPE4', NULL, 2, 'Electro-Pneumatic'), ('iPOSTYPE4', NULL, 3, 'Digital'),
 ('iPOSTYPE4', NULL, 5, 'Digital, superseded'),
-('iPOSMODEL4', 1, 11, 'PP-10'), ('iPOSMODEL4', 2, 21, 'EP-20'), ('iPOSMODEL4', 3, 31, 'DP-30'),
+('iPOSMODEL4', 1, 11, 'PP-10'), ('iPOSMODEL4', 2, 21, 'EP-20'), ('iPOSMODEL4', 3, 31, 'DP-10'),
 ('iPOSMODEL4', 3, 32, 'DP-32 HART'), ('iPOSMODEL4', 5, 51, 'DP-50'),
-('iPOSDISPLAY', NULL, 1, '-'), ('iPOSDISPLAY', 31, 2, 'LCD Display'), ('iPOSDISPLAY', 32, 2, 'LCD Display'),
-('iPOSDIAGNOSTIC', NULL, 1, '-'), ('iPOSDIAGNOSTIC', 31, 2, 'Standard Diagnostics'),
-('iPOSDIAGNOSTIC', 32, 2, 'Standard Diagnostics'), ('iPOSDIAGNOSTIC', 32, 3, 'Advanced Diagnostics'),
+('iPOSDISPLAY', NULL, 1, '-'), ('iPOSDISPLAY', 31, 2, 'LCD'), ('iPOSDISPLAY', 32, 2, 'LCD'),
+('iPOSDIAGNOSTIC', NULL, 1, '-'), ('iPOSDIAGNOSTIC', 31, 2, 'Standard'), ('iPOSDIAGNOSTIC', 31, 3, 'Advanced'),
+('iPOSDIAGNOSTIC', 32, 2, 'Standard'), ('iPOSDIAGNOSTIC', 32, 3, 'Advanced'),
 ('iPOSSWITCH', NULL, 1, '-'), ('iPOSSWITCH', 21, 2, 'Limit Switches'), ('iPOSSWITCH', 31, 2, 'Limit Switches'),
 ('iPOSSWITCH', 31, 3, 'Position Transmitter 4-20 mA'), ('iPOSSWITCH', 32, 2, 'Limit Switches'),
 ('iPOSSWITCH', 32, 3, 'Position Transmitter 4-20 mA'),
 ('iPOSOFFSHORE', NULL, 1, '-'), ('iPOSOFFSHORE', NULL, 2, 'Offshore Service'),
 ('iPOSELECTCONN', 21, 1, '1/2 NPT'), ('iPOSELECTCONN', 31, 1, '1/2 NPT'), ('iPOSELECTCONN', 31, 2, 'M20 x 1.5'),
 ('iPOSELECTCONN', 32, 1, '1/2 NPT'), ('iPOSELECTCONN', 32, 2, 'M20 x 1.5'), ('iPOSELECTCONN', NULL, 3, '-'),
-('iPOSAIRSET', NULL, 1, '-'), ('iPOSAIRSET', NULL, 2, 'Airset'), ('iPOSAIRSET', NULL, 3, 'Airset with Filter'),
+('iPOSAIRSET', NULL, 1, '-'), ('iPOSAIRSET', NULL, 2, 'Airset'), ('iPOSAIRSET', NULL, 3, 'Filter regulator'),
 ('iPOSAIRSETGAUGE', NULL, 1, '-'), ('iPOSAIRSETGAUGE', 2, 2, '1.5 inch st. st.'),
 ('iPOSAIRSETGAUGE', 2, 3, '2 inch st. st.'), ('iPOSAIRSETGAUGE', 3, 2, '1.5 inch st. st.'),
 ('iPOSAIRSETGAUGE', 3, 3, '2 inch st. st.'),
@@ -279,10 +282,10 @@ INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
 ('iPOSAGENCY', NULL, 4, 'ATEX'),
 ('iPOSAPPROVALS', NULL, 1, '-'), ('iPOSAPPROVALS', 2, 11, 'Intrinsically Safe'),
 ('iPOSAPPROVALS', 2, 12, 'Explosion Proof'), ('iPOSAPPROVALS', 3, 21, 'Intrinsically Safe'),
-('iPOSAPPROVALS', 3, 22, 'Explosion Proof'), ('iPOSAPPROVALS', 4, 31, 'Ex ia'), ('iPOSAPPROVALS', 4, 32, 'Ex d'),
+('iPOSAPPROVALS', 3, 22, 'Explosion Proof'), ('iPOSAPPROVALS', 4, 31, 'Intrinsically safe'), ('iPOSAPPROVALS', 4, 32, 'Flameproof'),
 ('iPOSAPPROVALDESC', NULL, 1, '-'), ('iPOSAPPROVALDESC', 11, 2, 'Class I Div 1 Groups A-D'),
 ('iPOSAPPROVALDESC', 21, 2, 'Class I Div 1 Groups A-D'), ('iPOSAPPROVALDESC', 12, 3, 'Class I Div 1 Groups B-D'),
-('iPOSAPPROVALDESC', 22, 3, 'Class I Div 1 Groups B-D'), ('iPOSAPPROVALDESC', 31, 4, 'II 1 G Ex ia IIC T4'),
+('iPOSAPPROVALDESC', 22, 3, 'Class I Div 1 Groups B-D'), ('iPOSAPPROVALDESC', 31, 4, 'II 1G Ex ia IIC T4'),
 ('iPOSAPPROVALDESC', 32, 5, 'II 2 G Ex d IIC T6'),
 ('Pneumatics', 2, 2, 'Double Acting'), ('Pneumatics', NULL, 1, 'Single Acting'),
 ('PositionerMFG', 0, 0, '-'), ('PositionerMFG', NULL, 1, 'Factory'),
@@ -309,12 +312,12 @@ INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
 ('ApprovalNote', 21, 2, 'Install per the control drawing'), ('ApprovalNote', 22, 2, 'Install per the control drawing'),
 ('ApprovalNote', 31, 3, 'Install per the certificate'), ('ApprovalNote', 32, 3, 'Install per the certificate'),
 ('ApprovalNote', NULL, 1, '-'),
-('GS_ACCESS_MATERIAL', NULL, 1, 'Stainless Steel'), ('GS_ACCESS_MATERIAL', NULL, 2, 'Copper'),
+('GS_ACCESS_MATERIAL', NULL, 1, '316 SS'), ('GS_ACCESS_MATERIAL', NULL, 2, 'Copper'),
 ('GS_ACCESS_MATERIAL', NULL, 3, 'Plastic'),
-('GS_ACCESS_SIZING', 1, 1, '1/4 inch'), ('GS_ACCESS_SIZING', 1, 2, '3/8 inch'), ('GS_ACCESS_SIZING', 1, 3, '6 mm'),
-('GS_ACCESS_SIZING', 1, 4, '8 mm'), ('GS_ACCESS_SIZING', 2, 1, '1/4 inch'), ('GS_ACCESS_SIZING', 2, 2, '3/8 inch'),
-('GS_ACCESS_SIZING', 3, 1, '1/4 inch'),
-('GS_ACCESS_FITTINGTYPE', 1, 1, 'Stainless Steel Compression'), ('GS_ACCESS_FITTINGTYPE', 2, 2, 'Brass Compression'),
+('GS_ACCESS_SIZING', 1, 1, '1/4 in'), ('GS_ACCESS_SIZING', 1, 2, '3/8 in'), ('GS_ACCESS_SIZING', 1, 3, '6 mm'),
+('GS_ACCESS_SIZING', 1, 4, '8 mm'), ('GS_ACCESS_SIZING', 2, 1, '1/4 in'), ('GS_ACCESS_SIZING', 2, 2, '3/8 in'),
+('GS_ACCESS_SIZING', 3, 1, '1/4 in'),
+('GS_ACCESS_FITTINGTYPE', 1, 1, 'Compression'), ('GS_ACCESS_FITTINGTYPE', 2, 2, 'Brass Compression'),
 ('GS_ACCESS_FITTINGTYPE', 3, 3, 'Brass Push-In'),
 ('DIAPHRAGM_MATERIAL', NULL, 1, 'Nitrile'), ('DIAPHRAGM_MATERIAL', NULL, 2, 'EPDM'),
 ('YOKE_MATERIAL', NULL, 1, 'Ductile Iron'), ('YOKE_MATERIAL', NULL, 2, 'Carbon Steel'),

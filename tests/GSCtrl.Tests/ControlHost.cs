@@ -16,10 +16,13 @@ namespace GSCtrl.Tests
         public readonly ucGuidedSell Control;
         public readonly string Quote = SampleData.Quote();
         public readonly List<string> Events = new List<string>();
+        /// <summary>The dialogs that opened while the control started and attached the quote (each closed).</summary>
+        public readonly List<string> StartDialogs = new List<string>();
 
         public ControlHost(string sItem = null)
         {
-            Control = GSHost.Program.Attach(Form, Quote, sItem);
+            using (AnswerDialogs(f => f.Close(), StartDialogs))
+                Control = GSHost.Program.Attach(Form, Quote, sItem);
             Control.dEvent += v => Events.Add("dEvent " + v);
             Control.MyRefreshEvent += v => Events.Add("MyRefreshEvent " + v);
             Control.TransferCompleteHandler += v => Events.Add("TransferCompleteHandler " + v);

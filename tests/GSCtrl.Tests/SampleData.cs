@@ -26,6 +26,8 @@ namespace GSCtrl.Tests
         private static string Build()
         {
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
             Process p = Process.Start(new ProcessStartInfo("bash", "stubs/make-sample.sh " + dir)
                 { WorkingDirectory = Root, UseShellExecute = false });
             p.WaitForExit();

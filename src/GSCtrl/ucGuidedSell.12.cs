@@ -666,6 +666,7 @@ namespace GSCtrl
         // Display Summary/Lockdown info
         myItem = new ListViewItem();
         myItem.Text = DescribeSolution(tempSol);
+        myItem.SubItems.AddRange(new string[] { tempSol.lListPrice == -1 ? "CF" : Convert.ToString(tempSol.lListPrice), tempSol.sRegionLeadTime, tempSol.sRegionalFactory, tempSol.sBestLeadTime, tempSol.sBestFactory, tempSol.model_desc, "0", tempSol.sizing_message_number.ToString(), Convert.ToString(this.lvSolutions.Items.Count), Convert.ToString(tempSol.bSeeSigma) });
         this.lvSolutions.Items.Add(myItem);
       }
 

@@ -360,8 +360,9 @@ namespace AxMNSSEL
                 o.s_dSigmaService = (P1 - Pv) / dP;
                 o.s_dSigmaValve = 1 / (0.7 * FL * FL);
                 o.s_dValveSeatVelocity = Math.Sqrt(2 * 32.174 * 144 * e / rho1) * 0.3048;
-                double Vmax = d.generalDat.s_dMaxLiquidVelocity * vf;
-                o.s_dMaxVelocityDiameter = Vmax > 0 ? 12 * Math.Sqrt(4 * Qi / (Math.PI * Vmax)) / lf : 0;
+                // The bore that carries the flow at the velocity limit, without one at 33 ft/s (the grids' row 9 label).
+                double Vmax = d.generalDat.s_dMaxLiquidVelocity > 0 ? d.generalDat.s_dMaxLiquidVelocity * vf : 33;
+                o.s_dMaxVelocityDiameter = 12 * Math.Sqrt(4 * Qi / (Math.PI * Vmax)) / lf;
                 o.s_lFlowStateFlag = (int)(P2 <= Pv ? eFlowStates2.CONST_CHOKED_FLASHING : dP >= dPL ? eFlowStates2.CONST_CAVITATING
                     : o.s_dSigmaService < o.s_dSigmaValve ? eFlowStates2.CONST_INCIPIENT : eFlowStates2.CONST_TURBULENT);
                 if (o.s_lFlowStateFlag == (int)eFlowStates2.CONST_TURBULENT && n.s_dViscosity > 0)

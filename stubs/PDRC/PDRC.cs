@@ -163,12 +163,15 @@ namespace PDRC
         public Recordset GetOptions(IConfiguration qi, Actuation request) { return Options(qi, request.ToString()); }
 
         // Candidates of the configuration's valve type whose rated Cv lies between the minimum required Cv and
-        // that times the maximum Cv factor, and whose rating is at least the one asked.
+        // that times the maximum Cv factor, whose rating is at least the one asked and whose trim type has the
+        // trim characteristic asked (any for -9999, "No Preference").
         public Recordset GetSolutions(IConfiguration qi)
         {
             return Query("SELECT * FROM PDRC_SOLUTION WHERE valve_type_id = ? AND ratedcv BETWEEN ? AND ? " +
-                "AND rating >= ? ORDER BY ratedcv, rating",
-                qi.iValveTypeID, qi.dMinReqdCv, qi.dMinReqdCv * qi.dMaxCvFactor, qi.dMinReqdRating);
+                "AND rating >= ? AND (? = -9999 OR trim_type_id IN (SELECT ID FROM PDRC_OPTION " +
+                "WHERE LIST = 'TRIM_CHARACTERISTIC' AND KEY1 = ?)) ORDER BY ratedcv, rating",
+                qi.iValveTypeID, qi.dMinReqdCv, qi.dMinReqdCv * qi.dMaxCvFactor, qi.dMinReqdRating,
+                qi.iTrimCharacteristicID, qi.iTrimCharacteristicID);
         }
 
         // Trim variants of the model (VALVE_MODEL_ID null: of every model) for the bonnet type and packing set.

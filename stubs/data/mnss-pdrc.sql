@@ -53,8 +53,8 @@ CREATE TABLE PDRC_CANDIDATE (
     rating_class_id INTEGER NOT NULL,
     material_id INTEGER NOT NULL,
     end_conn_id INTEGER NOT NULL,
-    ratedcv REAL NOT NULL,
-    maxcv REAL NOT NULL
+    ratedcv DOUBLE NOT NULL,
+    maxcv DOUBLE NOT NULL
 );
 
 CREATE VIEW PDRC_SOLUTION AS
@@ -361,7 +361,17 @@ INSERT INTO PDRC_CANDIDATE VALUES
 (3, 100, 100, 100, 2, 201, 1, 140, 160),
 (54, 50, 50, 50, 1, 202, 1, 38, 44), (54, 80, 80, 80, 2, 202, 1, 85, 98), (54, 100, 100, 100, 3, 202, 1, 150, 172),
 (8, 15, 15, 15, 1, 201, 5, 2.5, 3), (8, 25, 25, 25, 1, 201, 5, 6, 7), (8, 50, 50, 50, 2, 201, 1, 16, 19),
-(8, 80, 80, 80, 2, 202, 1, 36, 41);
+(8, 80, 80, 80, 2, 202, 1, 36, 41),
+(2, 25, 25, 25, 1, 201, 1, 1.2, 1.4), (15, 15, 15, 15, 1, 202, 1, 0.9, 1.1),
+(1, 40, 40, 40, 3, 201, 1, 34, 38), (1, 50, 50, 50, 3, 201, 1, 35, 40), (2, 80, 80, 80, 3, 201, 1, 130, 150),
+(15, 80, 80, 80, 3, 202, 1, 200, 230);
+
+-- TRIM_CHARACTERISTIC: the trim types (ID) of a trim characteristic (KEY1, an iTRIMTYPE id), for GetSolutions.
+INSERT INTO PDRC_OPTION (LIST, KEY1, ID, TEXT) VALUES
+('TRIM_CHARACTERISTIC', 1, 2, 'Cage'), ('TRIM_CHARACTERISTIC', 1, 4, 'Ball'), ('TRIM_CHARACTERISTIC', 2, 1, 'Contoured'),
+('TRIM_CHARACTERISTIC', 2, 5, 'Rotary Plug'), ('TRIM_CHARACTERISTIC', 2, 11, 'Mixing'),
+('TRIM_CHARACTERISTIC', 2, 12, 'Diverting'), ('TRIM_CHARACTERISTIC', 3, 3, 'Multi-Stage Cage'),
+('TRIM_CHARACTERISTIC', 3, 8, 'Regulator Plug');
 
 -- model, bonnet type, bonnet, studs, nuts, packing O-ring, bellows, stem, plug, seat, cage, packing, bushing
 INSERT INTO PDRC_TRIM VALUES
@@ -392,10 +402,12 @@ INSERT INTO PDRC_MESSAGE VALUES
 (170, 2, 'Valve opening below 10% at the minimum flow'),
 (285, 1, 'Parting line of the seat too severe at the outlet'),
 (3070, 1, 'Back pressure ratio at the seat parting line too severe'),
+(4001, 1, 'Inlet pressure, pressure drop and flow rate must be above zero'),
 (4014, 2, 'Molecular weight above 30.06'),
 (4020, 2, 'Predicted noise above the limit'),
 (4030, 2, 'Outlet velocity above the limit'),
 (5010, 1, 'No actuator sizing configuration data returned'),
+(5020, 1, 'No actuator of this type gives the thrust needed to shut off'),
 (5140, 1, 'Short circuit'),
 (5160, 1, 'Size rejected for the conditions'),
 (5210, 1, 'Size rejected for the conditions'),

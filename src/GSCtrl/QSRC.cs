@@ -28,7 +28,7 @@ namespace GSCtrl
         /// </summary>
         private OleDbConnection m_vnxconn = new OleDbConnection();
         public OleDbConnection m_mnssconn = new OleDbConnection();
-        private DbConnection m_vulconn = new OleDbConnection();
+        internal DbConnection m_vulconn = new OleDbConnection();
         public bool m_bFactory;
         public long m_LanguageID;
         public ArrayList m_Last5Revs = new ArrayList();

@@ -666,7 +666,16 @@ namespace GSCtrl
         // Display Summary/Lockdown info
         myItem = new ListViewItem();
         myItem.Text = DescribeSolution(tempSol);
-        myItem.SubItems.AddRange(new string[] { tempSol.lListPrice == -1 ? "CF" : Convert.ToString(tempSol.lListPrice), tempSol.sRegionLeadTime, tempSol.sRegionalFactory, tempSol.sBestLeadTime, tempSol.sBestFactory, tempSol.model_desc, "0", tempSol.sizing_message_number.ToString(), Convert.ToString(this.lvSolutions.Items.Count), Convert.ToString(tempSol.bSeeSigma) });
+        myItem.SubItems.Add(tempSol.lListPrice == -1 ? "CF" : Convert.ToString(tempSol.lListPrice));
+        myItem.SubItems.Add(tempSol.sRegionLeadTime);
+        myItem.SubItems.Add(tempSol.sRegionalFactory);
+        myItem.SubItems.Add(tempSol.sBestLeadTime);
+        myItem.SubItems.Add(tempSol.sBestFactory);
+        myItem.SubItems.Add(tempSol.model_desc);
+        myItem.SubItems.Add("0");
+        myItem.SubItems.Add(tempSol.sizing_message_number.ToString());
+        myItem.SubItems.Add(Convert.ToString(this.lvSolutions.Items.Count));
+        myItem.SubItems.Add(Convert.ToString(tempSol.bSeeSigma));
         this.lvSolutions.Items.Add(myItem);
       }
 

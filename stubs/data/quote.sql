@@ -243,7 +243,7 @@ INSERT INTO CONFIG VALUES
  (2, 'Parameters.FactoryData.QualityPlans.General.Painting.sPaint', 'Epoxy primer, polyurethane top coat RAL 7035', NULL, NULL, 965222),
  (2, 'QualityPlans.sCustomPaintNoteRef', '', NULL, NULL, NULL);
 
--- Line 3: regulator, natural gas, one case (gas rows: 8 compressibility, 9 molecular weight,
+-- Line 3: regulator, natural gas (a custom fluid), one case (gas rows: 8 compressibility, 9 molecular weight,
 -- 10 ratio of specific heats), ITP-0042-01, custom paint procedure 6 with customer reference 214460.
 INSERT INTO CONFIG VALUES
  (3, 'Parameters.ItemData.sItem', '103', NULL, NULL, NULL),
@@ -251,7 +251,7 @@ INSERT INTO CONFIG VALUES
  (3, 'Parameters.ItemData.sService', 'Fuel gas letdown', NULL, NULL, NULL),
  (3, 'Parameters.Sizing.ServiceData.ServiceConditions.sFluidType', 'Gas', NULL, NULL, NULL),
  (3, 'Parameters.Sizing.ServiceData.ServiceConditions.iFluidType', '2', NULL, NULL, NULL),
- (3, 'Parameters.Sizing.ServiceData.ServiceConditions.sStandardCustom', 'Standard', NULL, NULL, NULL),
+ (3, 'Parameters.Sizing.ServiceData.ServiceConditions.sStandardCustom', 'Custom', NULL, NULL, NULL),
  (3, 'Parameters.Sizing.ServiceData.ServiceConditions.sFluidName', 'Natural gas', NULL, NULL, NULL),
  (3, 'Parameters.Sizing.ServiceData.ServiceConditions.Labels.Caption1', 'Normal', NULL, NULL, NULL),
  (3, 'Parameters.Sizing.ServiceData.ServiceConditions.UOMs.sUOM2', 'SCFH', NULL, NULL, NULL),

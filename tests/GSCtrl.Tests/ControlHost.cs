@@ -44,14 +44,14 @@ namespace GSCtrl.Tests
         /// While the returned object lives, every modal dialog that opens (message box, pass-phrase dialog) is
         /// handed to answer, which fills and closes it, and its text is kept in Dialogs.
         /// </summary>
-        public IDisposable AnswerDialogs(Action<Form> answer, List<string> dialogs = null)
+        public static IDisposable AnswerDialogs(Action<Form> answer, List<string> dialogs = null)
         {
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f != Form && f.Modal && f.Visible)
+                    if (f.Modal && f.Visible)
                     {
                         if (dialogs != null)
                             dialogs.Add(f.Text + ": " + AllText(f));
@@ -63,11 +63,13 @@ namespace GSCtrl.Tests
             return timer;
         }
 
-        private static string AllText(Control c)
+        internal static string AllText(Control c)
         {
             // Mono's message box paints its text from a field instead of a child label.
             FieldInfo msg = c.GetType().GetField("msgbox_text", Any);
-            string s = c is TextBoxBase ? "" : c.Text + (msg == null ? "" : " " + msg.GetValue(c));
+            if (msg != null)
+                return Convert.ToString(msg.GetValue(c));
+            string s = c is TextBoxBase ? "" : c.Text;
             foreach (Control child in c.Controls)
                 s += " " + AllText(child);
             return s.Trim();

@@ -55,7 +55,7 @@ namespace GSCtrl.Tests
         private static List<string> Enter(ControlHost h, string tab)
         {
             List<string> dialogs = new List<string>();
-            using (h.AnswerDialogs(f => f.Close(), dialogs))
+            using (ControlHost.AnswerDialogs(f => f.Close(), dialogs))
                 h.Get<TabControl>("tcTabs").SelectedTab = h.Get<TabPage>(tab);
             return dialogs;
         }
@@ -199,7 +199,7 @@ namespace GSCtrl.Tests
             {
                 var dialogs = new List<string>();
                 Type(h, "tbCase3Row4Value", "50");
-                using (h.AnswerDialogs(f => f.Close(), dialogs))
+                using (ControlHost.AnswerDialogs(f => f.Close(), dialogs))
                     Leave(h, "Row4value_leave", "tbCase3Row4Value");
                 Assert.Contains(dialogs, d => d.Contains("pressure values provided for Case: 3"));
                 Assert.Equal(new[] { "", "" }, new[] { "tbCase3Row3Value", "tbCase3Row5Value" }.Select(n => Text(h, n)));

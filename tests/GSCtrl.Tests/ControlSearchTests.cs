@@ -25,7 +25,7 @@ namespace GSCtrl.Tests
         private static ControlHost Open(string sItem = "1", Action<ControlHost> enter = null)
         {
             ControlHost h = new ControlHost(sItem);
-            using (h.AnswerDialogs(f => f.DialogResult = DialogResult.OK))
+            using (ControlHost.AnswerDialogs(f => f.DialogResult = DialogResult.OK))
             {
                 enter?.Invoke(h);
                 Tab(h, 2);
@@ -54,7 +54,7 @@ namespace GSCtrl.Tests
         private static List<string> Search(ControlHost h, DialogResult sAnswer = DialogResult.OK)
         {
             List<string> seen = new List<string>();
-            using (h.AnswerDialogs(f =>
+            using (ControlHost.AnswerDialogs(f =>
             {
                 if (f is PassPhrase)
                 {
@@ -62,16 +62,10 @@ namespace GSCtrl.Tests
                     f.DialogResult = DialogResult.OK;
                 }
                 else
-                    f.DialogResult = f.Text == "" && AnyText(f, "does not match") ? DialogResult.Cancel : sAnswer;
+                    f.DialogResult = f.Text == "" && ControlHost.AllText(f).Contains("does not match") ? DialogResult.Cancel : sAnswer;
             }, seen))
                 h.Call("butProcessSolutions_Click", null, EventArgs.Empty);
             return seen;
-        }
-
-        private static bool AnyText(Form f, string s)
-        {
-            return f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                ?.GetValue(f)?.ToString().Contains(s) == true;
         }
 
         private static ucGuidedSell.typeSolution Solution(ControlHost h, ListViewItem row)
@@ -85,7 +79,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J7_ProcessSolutionsListsThePricedCandidatesGoodFirstByPriceAndCFLast()
+        public void J7_ProcessSolutionsListsTheGoodCandidates_WithoutPricingAccessNoListPrice()
         {
             using (ControlHost h = Open())
             {
@@ -99,18 +93,15 @@ namespace GSCtrl.Tests
                 Assert.Contains("Found 7 qualifying candidates", h.Get<TextBox>("tbStatus").Text);
                 Assert.Single(h.Get<ArrayList>("arBadSolutions"));
                 ListViewItem[] rows = h.Get<ListView>("lvSolutions").Items.Cast<ListViewItem>().ToArray();
-                Assert.Equal(new[] { "10 Globe 2 in Class 600 ASTM A216 WCC Contoured Cv 35", "20 Cage Globe 3 in Class 600 ASTM A216 WCC Cage Cv 130",
-                    "50 Segmented Ball 3 in Class 600 ASTM A351 CF8M Ball Cv 200", "22 Multi-Stage Globe 3 in Class 900 ASTM A217 WC9 Multi-Stage Cage Cv 70" },
+                Assert.Equal(new[] { "10 Globe 2 in Class 600 ASTM A216 WCC Contoured Cv 35", "22 Multi-Stage Globe 3 in Class 900 ASTM A217 WC9 Multi-Stage Cage Cv 70",
+                    "20 Cage Globe 3 in Class 600 ASTM A216 WCC Cage Cv 130", "50 Segmented Ball 3 in Class 600 ASTM A351 CF8M Ball Cv 200" },
                     rows.Select(r => r.Text));
                 Assert.All(rows, r => Assert.Equal(Good, r.BackColor));
-                // Valve model 2400 + 2 in 540 + WCC 0 + spring actuator 900 + its size 760; lead times of model 1 at
-                // the project's facility 1 and the fastest factory; the WC9 body is priced by the factory.
-                Assert.Equal(new[] { "4600", "8 Weeks", "North Plant", "6 Weeks", "East Plant" },
+                // The price list is not unlocked: no list price; lead times of model 1 at the project's facility 1 and
+                // the fastest factory.
+                Assert.Equal(new[] { "CF", "8 Weeks", "North Plant", "6 Weeks", "East Plant" },
                     rows[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(5).Select(s => s.Text));
-                int[] prices = rows.Take(3).Select(r => int.Parse(r.SubItems[1].Text)).ToArray();
-                Assert.Equal(prices.OrderBy(p => p), prices);
-                Assert.Equal("CF", rows[3].SubItems[1].Text);
-                Assert.Equal(rows[2].Text, (string)h.Call("DescribeSolution", Solution(h, rows[2])));
+                Assert.All(rows, r => Assert.Equal("CF", r.SubItems[1].Text));
                 Assert.True(rows[0].Checked);
             }
         }
@@ -121,7 +112,7 @@ namespace GSCtrl.Tests
             using (ControlHost h = Open())
             {
                 Search(h);
-                using (h.AnswerDialogs(f => f.DialogResult = DialogResult.OK))
+                using (ControlHost.AnswerDialogs(f => f.DialogResult = DialogResult.OK))
                     Tab(h, 3);
 
                 ListView bad = h.Get<ListView>("lvBadSolutionProcessing");
@@ -146,11 +137,11 @@ namespace GSCtrl.Tests
             {
                 Search(h);
                 ListView lv = h.Get<ListView>("lvSolutions");
-                lv.Items[1].Selected = true;
+                lv.Items[2].Selected = true;
 
                 Assert.Contains("Line:\t\t20 Cage Globe", h.Get<TextBox>("tbSolutionDetails").Text);
                 Assert.Contains("Rated Cv:\t130", h.Get<TextBox>("tbSolutionDetails").Text);
-                MNSSEL.valveCalculationData case2 = (MNSSEL.valveCalculationData)Solution(h, lv.Items[1]).arServiceData[1];
+                MNSSEL.valveCalculationData case2 = (MNSSEL.valveCalculationData)Solution(h, lv.Items[2]).arServiceData[1];
                 Assert.Equal(Math.Round(case2.outputDat.s_dRequiredCv, 2), double.Parse(Cell(h, "tbFinalCase2R2")), 2);
                 // Travel of the required Cv on the rated 130 above case 1's; a flow state; a 33 ft/s diameter in
                 // the length unit; the inlet pipe velocity in the velocity unit.
@@ -162,7 +153,7 @@ namespace GSCtrl.Tests
                 Assert.Equal(h.Get<ComboBox>("cmbLiquidVelocityUOM").Text, h.Get<ComboBox>("cmbFinalResultRow10UOM").Text);
 
                 List<string> seen = new List<string>();
-                using (h.AnswerDialogs(f => f.DialogResult = DialogResult.OK, seen))
+                using (ControlHost.AnswerDialogs(f => f.DialogResult = DialogResult.OK, seen))
                 {
                     Tab(h, 3);
                     h.Get<Button>("butChooseSolution").PerformClick();
@@ -178,9 +169,11 @@ namespace GSCtrl.Tests
             }
         }
 
-        // The user library the control writes its defaults to, restored after a transfer for the other tests.
+        // The user library the control writes its defaults and price-list keys to (the sample build puts it in the
+        // Personal folder), restored after a test that writes it.
         private static string Vul()
         {
+            Assert.True(Directory.Exists(SampleData.Dir));
             return Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "*.vul").Single();
         }
 
@@ -208,17 +201,17 @@ namespace GSCtrl.Tests
                     Pick(h, "cmbSeatLeakage", "V");
                     Search(h);
                     ListView lv = h.Get<ListView>("lvSolutions");
-                    lv.Items[2].Selected = true;
+                    lv.Items[3].Selected = true;
                     string sCase2Cv = Cell(h, "tbFinalCase2R2");
                     List<string> seen = new List<string>();
-                    using (h.AnswerDialogs(f => f.DialogResult = DialogResult.OK, seen))
+                    using (ControlHost.AnswerDialogs(f => f.DialogResult = DialogResult.OK, seen))
                         h.Call("butTransfer_Click", null, EventArgs.Empty);
 
                     Assert.Empty(seen);
                     Assert.Equal("TransferCompleteHandler True", h.Events.Last());
                     QSRC q = new QSRC();
                     q.LoadFile(h.Quote);
-                    Assert.Equal(lv.Items[2].Text, ((QSRC.typeCO_LINE)q.m_CO_LINES[0]).description);
+                    Assert.Equal(lv.Items[3].Text, ((QSRC.typeCO_LINE)q.m_CO_LINES[0]).description);
                     Assert.Equal("in", q.GetProjectDefault(8));
                     Assert.Equal("V", q.GetGSUserDefault(24));
                     q.LoadLine("1");
@@ -249,7 +242,7 @@ namespace GSCtrl.Tests
                 {
                     string sDescription = Convert.ToString(Read(h.Quote, "SELECT DESCRIPTION FROM CO_LINE WHERE LINE_NO = 5"));
                     List<string> seen = new List<string>();
-                    using (h.AnswerDialogs(f => f.DialogResult = DialogResult.OK, seen))
+                    using (ControlHost.AnswerDialogs(f => f.DialogResult = DialogResult.OK, seen))
                         h.Call("butTransfer_Click", null, EventArgs.Empty);
 
                     Assert.Empty(seen);
@@ -303,13 +296,18 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Rule_SeverityOneRejectsAndOutranksTwo_SeverityTwoListsAsIntermediateByPriceCFLast()
+        public void Rule_SeverityOneRejectsAndOutranksTwo_SeverityTwoListsAsIntermediateByPriceCFLast_AnUnlockedListIsPricedWithoutAPassPhrase()
         {
+            byte[] vul = File.ReadAllBytes(Vul());
             // Case 2 at 380 F: its outlet 150 psig is below water's vapour pressure, it flashes (message 4020,
             // severity 2) for every candidate; the 1.5 and 2 in also need more than their rated Cv (5250, severity 1).
             using (ControlHost h = Open("1", x => x.Get<TextBox>("tbCase2Row6Value").Text = "380"))
+            try
             {
-                Search(h);
+                // The project's price list unlocked as AuthorizePriceList stores it after a right pass phrase.
+                int iPriceList = Convert.ToInt32(h.Control.ProjectDefaultPriceListID);
+                h.Control.UpdateExistingPriceListKey(iPriceList, h.Control.GetPriceListKey(iPriceList));
+                Assert.DoesNotContain(Search(h), s => s.StartsWith("Price List:"));
 
                 Assert.Equal(new[] { "1.5:5250", "2:5250" },
                     h.Get<ArrayList>("arBadSolutions").Cast<ucGuidedSell.typeSolution>().Select(s => s.valve_sizein + ":" + s.sizing_message_number));
@@ -322,6 +320,10 @@ namespace GSCtrl.Tests
                 // A warning does not close a model: both sizes of the multi-stage globe are listed.
                 Assert.Equal(2, rows.Count(r => r.Text.StartsWith("22 Multi-Stage Globe")));
                 Assert.StartsWith("Found Good Solutions: 0, Intermediate Solutions: 5", h.Get<Label>("lblProgressPhase2").Text);
+            }
+            finally
+            {
+                File.WriteAllBytes(Vul(), vul);
             }
         }
 

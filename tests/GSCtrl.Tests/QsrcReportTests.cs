@@ -272,7 +272,7 @@ namespace GSCtrl.Tests
             string missing = Path.Combine(SampleData.Dir, "missing.vnx");
             List<string> seen = new List<string>();
             using (QSRC q = new QSRC(1))
-            using (AnswerDialogs(seen))
+            using (ControlHost.AnswerDialogs(f => f.Close(), seen))
                 Assert.False(q.LoadFile(missing));
             Assert.Equal("VReports: An error occured in the application. \n\nMethod : LoadFile\nModule : QSRC\n\n"
                 + "Error Description : Could not find file '" + missing + "'.", Assert.Single(seen));

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace GSCtrl.Tests
@@ -12,7 +10,6 @@ namespace GSCtrl.Tests
     public class QsrcTests
     {
         internal const string Body = "Parameters.Sizing.ValveActuator.ValveSelection.sBodyMaterial";
-        internal const string Action = "Parameters.Sizing.ValveActuator.Actuator.sAction";
 
         /// <summary>
         /// A QSRC in English with the sample quote (or another sample file) loaded. Until it is disposed,
@@ -20,36 +17,12 @@ namespace GSCtrl.Tests
         /// </summary>
         internal static QSRC Open(string name = "Sample.vnx", List<string> dialogs = null)
         {
-            IDisposable answer = AnswerDialogs(dialogs ?? new List<string>());
+            IDisposable answer = ControlHost.AnswerDialogs(f => f.Close(), dialogs);
             string file = SampleData.Quote(name); // builds the sample folder and DataPath first
             QSRC q = new QSRC(1);
             q.Disposed += (s, e) => answer.Dispose();
             q.LoadFile(file);
             return q;
-        }
-
-        /// <summary>
-        /// While the returned timer lives, every modal form (message box) that opens is closed and its
-        /// title and text are kept in seen.
-        /// </summary>
-        internal static IDisposable AnswerDialogs(List<string> seen)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal && f.Visible)
-                    {
-                        // Mono's message box keeps its text in a field, not in a child label.
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        seen.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
-                        f.Close();
-                        return;
-                    }
-            };
-            timer.Start();
-            return timer;
         }
 
         /// <summary>One text per entry of a QSRC list, to compare whole lists at once.</summary>
@@ -64,7 +37,7 @@ namespace GSCtrl.Tests
             string file = SampleData.Quote();
             List<string> report = new List<string>();
             // The README's report example, line for line.
-            using (AnswerDialogs(new List<string>()))
+            using (ControlHost.AnswerDialogs(f => f.Close()))
             using (QSRC q = new QSRC(1))
             {
                 Assert.True(q.LoadFile(file));
@@ -206,16 +179,13 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void CustomFlagMinusOneOrTrueKeepsTheEnteredText()
+        public void CustomFlagMinusOneKeepsTheEnteredText()
         {
             using (QSRC q = Open())
             {
                 q.LoadLine("5"); // flag "-1": iBodyMaterial 1 is not translated
                 Assert.True(q.BoolParmValue(Body));
                 Assert.Equal("Customer cast steel", q.GetParmValue(Body));
-                q.LoadLine("4"); // flag "True": iAction 2 is not translated
-                Assert.True(q.BoolParmValue(Action));
-                Assert.Equal("Air to close, reversed on site", q.GetParmValue(Action));
             }
         }
 

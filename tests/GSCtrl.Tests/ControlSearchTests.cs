@@ -170,11 +170,23 @@ namespace GSCtrl.Tests
         }
 
         // The user library the control writes its defaults and price-list keys to (the sample build puts it in the
-        // Personal folder), restored after a test that writes it.
-        private static string Vul()
+        // Personal folder): kept when created and written back on Dispose, for the other tests.
+        private sealed class RestoredUserLibrary : IDisposable
         {
-            Assert.True(Directory.Exists(SampleData.Dir));
-            return Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "*.vul").Single();
+            private readonly string m_sFile;
+            private readonly byte[] m_Bytes;
+
+            public RestoredUserLibrary()
+            {
+                Assert.True(Directory.Exists(SampleData.Dir));
+                m_sFile = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "*.vul").Single();
+                m_Bytes = File.ReadAllBytes(m_sFile);
+            }
+
+            public void Dispose()
+            {
+                File.WriteAllBytes(m_sFile, m_Bytes);
+            }
         }
 
         private static object Read(string sQuote, string sSql)
@@ -193,8 +205,7 @@ namespace GSCtrl.Tests
         [Fact]
         public void J10_TransferOfTheChosenSolutionWritesItIntoTheQuoteAndTellsTheHost()
         {
-            byte[] vul = File.ReadAllBytes(Vul());
-            try
+            using (new RestoredUserLibrary())
             {
                 using (ControlHost h = Open())
                 {
@@ -226,17 +237,12 @@ namespace GSCtrl.Tests
                     Assert.Equal(1L, Convert.ToInt64(Read(h.Quote, "SELECT LOGI2 FROM CO_LINE WHERE LINE_NO = 1")));
                 }
             }
-            finally
-            {
-                File.WriteAllBytes(Vul(), vul);
-            }
         }
 
         [Fact]
         public void J10_TransferWithoutAChosenSolutionWritesTheGasItemsInputsOnly()
         {
-            byte[] vul = File.ReadAllBytes(Vul());
-            try
+            using (new RestoredUserLibrary())
             {
                 using (ControlHost h = Open("5", x => x.Get<TextBox>("tbCase1Row2Value").Text = "6200"))
                 {
@@ -259,10 +265,6 @@ namespace GSCtrl.Tests
                     q.UnloadCurrentFIle();
                     Assert.Equal(1L, Convert.ToInt64(Read(h.Quote, "SELECT LOGI2 FROM CO_LINE WHERE LINE_NO = 5")));
                 }
-            }
-            finally
-            {
-                File.WriteAllBytes(Vul(), vul);
             }
         }
 
@@ -298,11 +300,10 @@ namespace GSCtrl.Tests
         [Fact]
         public void Rule_SeverityOneRejectsAndOutranksTwo_SeverityTwoListsAsIntermediateByPriceCFLast_AnUnlockedListIsPricedWithoutAPassPhrase()
         {
-            byte[] vul = File.ReadAllBytes(Vul());
             // Case 2 at 380 F: its outlet 150 psig is below water's vapour pressure, it flashes (message 4020,
             // severity 2) for every candidate; the 1.5 and 2 in also need more than their rated Cv (5250, severity 1).
+            using (new RestoredUserLibrary())
             using (ControlHost h = Open("1", x => x.Get<TextBox>("tbCase2Row6Value").Text = "380"))
-            try
             {
                 // The project's price list unlocked as AuthorizePriceList stores it after a right pass phrase.
                 int iPriceList = Convert.ToInt32(h.Control.ProjectDefaultPriceListID);
@@ -320,10 +321,6 @@ namespace GSCtrl.Tests
                 // A warning does not close a model: both sizes of the multi-stage globe are listed.
                 Assert.Equal(2, rows.Count(r => r.Text.StartsWith("22 Multi-Stage Globe")));
                 Assert.StartsWith("Found Good Solutions: 0, Intermediate Solutions: 5", h.Get<Label>("lblProgressPhase2").Text);
-            }
-            finally
-            {
-                File.WriteAllBytes(Vul(), vul);
             }
         }
 

@@ -133,16 +133,21 @@ namespace GSCtrl
 						}
 					}
 
-					// An option with a zero sub-subcategory goes before the first entry whose
-					// subcategory differs from its own. It is appended when every entry shares its
-					// subcategory or the list is empty.
+					// An option with a zero sub-subcategory goes right after the entries of its own
+					// category and subcategory. It is appended when no entry follows that group,
+					// when no entry shares it, or when the list is empty.
 					if(!bInsert && option.iSubSubCategoryID==0 )
 					{
+						bool bFound = false;
 						for(int i=0 ; i<m_ITPOptions.Count; i++)
 						{
 							option1 = (GSCtrl.QSRC.typeITPOptions )m_ITPOptions[i];
 
-							if(option1.iSubCategoryID != option.iSubCategoryID)
+							if((option1.iCategoryID==option.iCategoryID) && (option1.iSubCategoryID==option.iSubCategoryID))
+							{
+								bFound = true;
+							}
+							else if(bFound)
 							{
 								m_ITPOptions.Insert(i,option);
 								bInsert = true;

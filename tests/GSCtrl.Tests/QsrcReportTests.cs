@@ -124,7 +124,7 @@ namespace GSCtrl.Tests
                 Assert.Equal("H W W No visible leakage QP-HT-01", hydro.sORG1WH + " " + hydro.sORG2WH + " " + hydro.sORG3WH + " " + hydro.sCritria + " " + hydro.sIProcedure);
 
                 q.LoadCustomITPOption(id);
-                Assert.Equal(new[] { "1002 Final inspection Customer witness of final inspection", "1001 Tests Witnessed cryogenic stroke test" },
+                Assert.Equal(new[] { "1001 Tests Witnessed cryogenic stroke test", "1002 Final inspection Customer witness of final inspection" },
                     Strings<QSRC.typeITPOptions>(q.m_ITPOptions, o => o.nIOptionID + " " + o.sCategory + " " + o.sRequirment));
                 Assert.Equal("10 % min. 1", q.getTrans_SamplePlan("10% min 1", 2));
                 Assert.Equal("Hydrostatic tests are witnessed before painting.œRelease from the warehouse after the inspector stamp.",

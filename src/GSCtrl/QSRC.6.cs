@@ -1231,14 +1231,14 @@ namespace GSCtrl
                 }
                 // The positioner base charge row writes CF when fPositionerCharge reads "-1", and
                 // otherwise shows that parameter as raw text.
-                if (GetParmValue("Parameters.Pricing.Base.Accessories.fPOSListPrice") != "0" && GetParmValue("Parameters.Pricing.Base.Accessories.fPOSListPrice") != "")
+                if (GetParmValue("Pricing.fPositionerCharge") != "0" && GetParmValue("Pricing.fPositionerCharge") != "")
                 {
                     MyCompItem.szComponent = "Positioner";
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Positioner Base Charge";
-                    // Only the "-1" value is tested here. Any other reading of fPositionerCharge,
-                    // including "", is copied straight into the charge column.
+                    // Only the "-1" value is tested here. Any other present reading of
+                    // fPositionerCharge is copied straight into the charge column.
                     if (GetParmValue("Pricing.fPositionerCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";

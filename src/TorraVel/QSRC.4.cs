@@ -414,7 +414,7 @@ namespace GSCtrl
 					m_CurrentComponentPrices.Add(tmpComponentCharges);
 				}
 				//positioner base charge
-				if (GetParmValue("Parameters.Pricing.Base.Accessories.fPOSListPrice") != "0" && GetParmValue("Parameters.Pricing.Base.Accessories.fPOSListPrice") != "")
+				if (GetParmValue("Pricing.fPositionerCharge") != "0" && GetParmValue("Pricing.fPositionerCharge") != "")
 				{
 					tmpComponentCharges.szComponent = "Positioner";
 					tmpComponentCharges.nComponentSort = 3;

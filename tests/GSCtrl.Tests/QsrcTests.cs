@@ -98,7 +98,7 @@ namespace GSCtrl.Tests
                 {
                     "Body S/A - [GV-300] 4212", "Body S/A (+) Valve Base Charge 0", "Trim - [Standard trim] 0",
                     "Actuation - [Model:SD-25 Size:25] 1701", "Positioner - [DP-10 with stainless housing] 1174.5",
-                    "Positioner (+) Positioner Base Charge 0", "ITP 486", "UN-001-Witnessed hydrotest 315",
+                    "ITP 486", "UN-001-Witnessed hydrotest 315",
                 }, prices(q));
                 Assert.Equal(new[] { "SYS05", "UN-001" }, notes(q));
                 Assert.Equal(new[] { "Valve End Connections/End Connections: RTJ flanged per CS-114",
@@ -124,7 +124,7 @@ namespace GSCtrl.Tests
                 Assert.Equal(new[]
                 {
                     "Actuation - [Model: Size:100 sq in (oversize)] 2106", "Actuation (+) Base Charge 0",
-                    "Positioner - [] 1174.5", "Positioner (+) Positioner Base Charge 0",
+                    "Positioner - [] 1174.5",
                 }, prices(q));
                 Assert.Equal(new[] { "Actuator/Size: 100 sq in (oversize)" }, exceptions(q));
 

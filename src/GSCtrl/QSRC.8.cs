@@ -76,9 +76,8 @@ namespace GSCtrl
 				{
 					sITP_OptionID = r.GetValue(r.GetOrdinal("ITP_OPTION_ID")).ToString();
 
-						// The ref values are not reset for each option. If no QUOTE_ITP_OPTIONWH
-						// row matches this option, the values read for the previous option are
-						// used again.
+						// getITP_InspectionPoints resets the ref values for each option. If no
+						// QUOTE_ITP_OPTIONWH row matches this option, its values stay empty.
 						getITP_InspectionPoints(iITP_ID, sITP_OptionID, ref sORG1_Value, ref sORG2_Value, ref sORG3_Value, ref bDoc, ref sProc_Value, ref sAcceptance_Value);
 
 						QPImpact.iCategoryID = int.Parse(r.GetValue(r.GetOrdinal("SUBCATEGORY_ID")).ToString());
@@ -324,6 +323,8 @@ namespace GSCtrl
 			//''' *********  This will improve efficiency                                                *****'''
 			
 
+			sORG1_Value = ""; sORG2_Value = ""; sORG3_Value = "";
+			bDoc = false; sProc_Value = ""; sAcceptance_Value = "";
 			try
 			{
 				string csSQL;

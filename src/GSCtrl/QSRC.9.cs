@@ -252,6 +252,8 @@ namespace GSCtrl
 					szCustRef = szCustRef.Replace('(','-');
 					szCustRef = szCustRef.Replace(')',' ');
 					string[] tempPaintRef = szCustRef.Split('-');
+					if(tempPaintRef.Length < 2)
+						return sAppliedFor;
 
 					SQL = "SELECT A.LINE FROM CONFIG A,CONFIG B WHERE ";
 					SQL = SQL + "(A.PARAMNAME = 'PARAMETERS.FACTORYDATA.QUALITYPLANS.GENERAL.PAINTING.IPAINTING' AND A.PARAMVALUE = ?)  AND A.LINE IN (" + getNumberList(sSelectedLines) + @" ) AND ";

@@ -789,9 +789,8 @@ namespace GSCtrl
                         SetValue("", "Parameters.Configuration.Accessories.Positioner.sApprovalDesc");
                         SetVULValue(" ", "GSDefApprovalDescription");
                     }
-                    // iApproval was already set from ApprovalData.Approval above. This later write
-                    // with the approval note id is the value left in the document.
-                    SetValue(Convert.ToString(ApprovalData.ApprovalNote.id), "Parameters.Configuration.Accessories.Positioner.iApproval");
+                    // iApproval was already set from ApprovalData.Approval above. The approval
+                    // note text is written under its notation key.
                     SetValue(Convert.ToString(ApprovalData.ApprovalNote.value), "Parameters.Configuration.Accessories.Positioner.sApprovalNotation");
                 }
                 catch (Exception)

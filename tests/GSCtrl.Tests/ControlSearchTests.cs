@@ -189,7 +189,7 @@ namespace GSCtrl.Tests
             }
         }
 
-        private static object Read(string sQuote, string sSql)
+        internal static object Read(string sQuote, string sSql)
         {
             // the quote file through the control's own database layer (stubs/OleDb in GSCtrl.dll)
             Type t = typeof(QSRC).Assembly.GetType("System.Data.OleDb.OleDbConnection");
@@ -233,6 +233,7 @@ namespace GSCtrl.Tests
                             "Parameters.Configuration.Materials.sPlug", "Parameters.Configuration.Accessories.Positioner.sModel",
                             "Parameters.Configuration.Accessories.Tubing.sTubingMaterial" }.Select(q.GetParmValue));
                     Assert.NotEqual("", q.GetParmValue("Parameters.Sizing.ValveActuator.Actuator.sModel"));
+                    Assert.Equal("31", q.GetParmValue("Parameters.Configuration.Accessories.Positioner.iApproval")); // not the approval note's id
                     q.UnloadCurrentFIle();
                     Assert.Equal(1L, Convert.ToInt64(Read(h.Quote, "SELECT LOGI2 FROM CO_LINE WHERE LINE_NO = 1")));
                 }

@@ -359,14 +359,14 @@ namespace GSCtrl
 			if (col == 1)
 			{
 				// In column 1 only "CF" is treated as a placeholder.
-				if (((ListViewItem)x).SubItems[col].Text == "CF") return 1;
+				if (((ListViewItem)x).SubItems[col].Text == "CF") return ((ListViewItem)y).SubItems[col].Text == "CF" ? 0 : 1;
 				if (((ListViewItem)y).SubItems[col].Text == "CF") return -1; 
 				// The comparison is numeric, so "9" sorts before "10", unlike plain string order.
 				return Convert.ToDouble(((ListViewItem)x).SubItems[col].Text).CompareTo(
 					   Convert.ToDouble(((ListViewItem)y).SubItems[col].Text));
 			}
 			// In all other columns both "CF" and "N/A" sort after numeric rows.
-			if (((ListViewItem)x).SubItems[col].Text == "CF" || ((ListViewItem)x).SubItems[col].Text == "N/A"  ) return 1;
+			if (((ListViewItem)x).SubItems[col].Text == "CF" || ((ListViewItem)x).SubItems[col].Text == "N/A"  ) return (((ListViewItem)y).SubItems[col].Text == "CF" || ((ListViewItem)y).SubItems[col].Text == "N/A") ? 0 : 1;
 			if (((ListViewItem)y).SubItems[col].Text == "CF" || ((ListViewItem)y).SubItems[col].Text == "N/A"  ) return -1; 
 			return Convert.ToDouble(((ListViewItem)x).SubItems[col].Text).CompareTo(
 				   Convert.ToDouble(((ListViewItem)y).SubItems[col].Text));

@@ -592,7 +592,7 @@ namespace GSCtrl
 
     /// <summary>
     /// Returns the first ID that the configuration manager offers, or 0 when no record set comes
-    /// back. MoveFirst is called without checking RecordCount.
+    /// back or it holds no record.
     /// </summary>
     private int GetFirst(PDRC.IConfiguration qi, PDRC.Actuation request)
     {
@@ -601,7 +601,7 @@ namespace GSCtrl
       ADODB.Recordset rs;
       rs = m_PDRC.GetOptions(qi, request);
 
-      if (rs != null)
+      if (rs != null && !rs.EOF)
       {
         rs.MoveFirst();
         retID = Convert.ToInt32(rs.Fields[0].Value);
@@ -613,7 +613,7 @@ namespace GSCtrl
 
     /// <summary>
     /// Returns the ID and text of the first option offered. Both elements stay null when no record
-    /// set comes back.
+    /// set comes back or it holds no record.
     /// </summary>
     private string[] GetFirstOption(PDRC.IConfiguration qi, PDRC.GSPositioner request)
     {
@@ -622,7 +622,7 @@ namespace GSCtrl
       ADODB.Recordset rs;
       rs = m_PDRC.GetOptions(qi, request);
 
-      if (rs != null)
+      if (rs != null && !rs.EOF)
       {
         rs.MoveFirst();
         ret[0] = Convert.ToString(rs.Fields[0].Value);

@@ -101,7 +101,7 @@ namespace GSCtrl
             rs = m_PDRC.GetOptions(conPDRC, PDRC.GSPositioner.GSPositioner_Type);
             if (rs != null)
             {
-                rs.MoveFirst();
+                if (!rs.EOF) rs.MoveFirst();
                 cmbPositioneType.Items.Clear();
                 COption zeroOption = new COption(0, "-");
                 cmbPositioneType.Items.Add(zeroOption);
@@ -142,7 +142,7 @@ namespace GSCtrl
             rs = m_PDRC.GetOptions(conPDRC, PDRC.GSPositioner.GSPositioner_AirSetGauge);
             if (rs != null)
             {
-                rs.MoveFirst();
+                if (!rs.EOF) rs.MoveFirst();
                   cmbPosAirSetGauge.Items.Clear();
                      while (!rs.EOF)
                      {
@@ -175,7 +175,7 @@ namespace GSCtrl
             rs = m_PDRC.GetOptions(conPDRC, PDRC.GSPositioner.GSPositioner_PositionerAgency);
             if (rs != null)
             {
-                rs.MoveFirst();
+                if (!rs.EOF) rs.MoveFirst();
                 cmbPosAgency.Items.Clear();
                     while (!rs.EOF)
                     {

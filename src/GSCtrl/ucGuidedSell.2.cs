@@ -464,7 +464,7 @@ namespace GSCtrl
 					rs = m_PDRC.GetOptions(this.gs_qi, PDRC.Sizing.ValveBodyMaterial);
 					if(rs != null)
 					{
-						if(rs.Fields.Count != 0)
+						if(rs.Fields.Count != 0 && !rs.EOF)
 						{
 							rs.MoveFirst();
 							cmbBodyMaterial.Text = Convert.ToString(rs.Fields[1].Value);
@@ -515,7 +515,7 @@ namespace GSCtrl
 					rs = m_PDRC.GetOptions(this.gs_qi, PDRC.Sizing.ValvePacking);
 					if(rs != null)
 					{
-						if(rs.Fields.Count != 0)
+						if(rs.Fields.Count != 0 && !rs.EOF)
 						{
 							rs.MoveFirst();
 							cmbItemPacking.Text = Convert.ToString(rs.Fields[1].Value);

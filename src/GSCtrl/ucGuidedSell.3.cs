@@ -359,9 +359,7 @@ namespace GSCtrl
             rs = m_PDRC.GetOptions(gs_qi, PDRC.Sizing.Valve);
             if (rs != null)
             {
-                // MoveFirst fails on an empty recordset. The code expects GetOptions to return
-                // either null or a recordset with rows.
-                rs.MoveFirst();
+                if (!rs.EOF) rs.MoveFirst();
                 while(!rs.EOF)
                 {
                    

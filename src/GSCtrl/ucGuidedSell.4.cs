@@ -411,7 +411,7 @@ namespace GSCtrl
                 // text, so a changed unit or fluid list drops a stale selection instead of keeping
                 // text that is no longer offered.
                 bool blValueIsInList = false;
-                ((_Recordset)opts).MoveFirst(); // start
+                if (!((_Recordset)opts).EOF) ((_Recordset)opts).MoveFirst(); // start
                 try
                 {
                     while (!((_Recordset)opts).EOF) // loop
@@ -677,7 +677,7 @@ namespace GSCtrl
                 // Rejected rows also carry eight flow-condition flags after the message column, in
                 // the order cavitating, critical, flashing, incipient, laminar, subcritical,
                 // transitional, turbulent, which must match the list view's column order.
-                newitem.SubItems.Add(d.sizing_message.ToString());
+                newitem.SubItems.Add(d.sizing_message == null ? "" : d.sizing_message.ToString());
 
                 newitem.SubItems.Add(d.bCavitating.ToString());
                 newitem.SubItems.Add(d.bCritical.ToString());

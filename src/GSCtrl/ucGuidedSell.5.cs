@@ -21,10 +21,8 @@ namespace GSCtrl
             cPDRC_Conf.iTrimTypeID = iTrimTypeID;
             ADODB.Recordset aoRSet = null;
             aoRSet = m_PDRC.GetOptions(cPDRC_Conf, PDRC.Sizing.iePST_NumberOfStages);
-            if (aoRSet != null)
+            if (aoRSet != null && !aoRSet.EOF)
             {
-                // MoveFirst throws on an empty, non-null recordset, so an empty result raises an
-                // error instead of giving 0.
                 aoRSet.MoveFirst();
                 iNumStages = Convert.ToInt64(aoRSet.Fields[0].Value);
                 aoRSet.Close();
@@ -70,8 +68,7 @@ namespace GSCtrl
 
             if (aoRecSet != null)
             {
-                // An empty recordset makes MoveFirst throw.
-                aoRecSet.MoveFirst();
+                if (!aoRecSet.EOF) aoRecSet.MoveFirst();
                 while (!aoRecSet.EOF)
                 {
                     //using the COPtion class to store ID & Value

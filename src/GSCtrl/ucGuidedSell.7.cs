@@ -179,12 +179,12 @@ namespace GSCtrl
 
 			ADODB.Recordset rs = null;
 			rs = (ADODB.Recordset) m_PDRC.GetOptions((IConfiguration) temp_conf, Sizing.INLET_PIPE_SIZE_RAW_OD);
-			if(rs!=null)
+			if(rs!=null && !rs.EOF)
 			{
 				rs.MoveFirst();
 
                 // Field 0 holds the value in inches and field 1 the other unit, chosen by
-                // ItemLengthUOM. A null recordset leaves the caller's value unchanged.
+                // ItemLengthUOM. A null or empty recordset leaves the caller's value unchanged.
                 if (ItemLengthUOM == "in")
                 {
                     OD = Convert.ToDouble(rs.Fields[0].Value);
@@ -199,7 +199,7 @@ namespace GSCtrl
 			}
 
             rs = (ADODB.Recordset) m_PDRC.GetOptions((IConfiguration) temp_conf, Sizing.INLET_PIPE_SIZE_WALL_THICKNESS);
-			if(rs!=null)
+			if(rs!=null && !rs.EOF)
 			{
 				rs.MoveFirst();
 
@@ -225,7 +225,7 @@ namespace GSCtrl
 
 			ADODB.Recordset rs = null;
             rs = (ADODB.Recordset)m_PDRC.GetOptions((IConfiguration)temp_conf, Sizing.OUTLET_PIPE_SIZE_RAW_OD);
-			if(rs!=null)
+			if(rs!=null && !rs.EOF)
 			{
 				rs.MoveFirst();
 
@@ -242,7 +242,7 @@ namespace GSCtrl
 			}
 
             rs = (ADODB.Recordset) m_PDRC.GetOptions((IConfiguration) temp_conf, Sizing.OUTLET_PIPE_SIZE_WALL_THICKNESS );
-			if(rs!=null)
+			if(rs!=null && !rs.EOF)
 			{
 				rs.MoveFirst();
 

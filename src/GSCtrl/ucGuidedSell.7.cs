@@ -626,11 +626,14 @@ namespace GSCtrl
 			{
 				if (cmbFluidType.Text != "")
 				{
-					// This assumes a non-empty fluid type text means an item is selected. If the
-					// text was typed, SelectedIndex is -1 and the indexer throws.
+					// If the text was typed rather than selected, SelectedIndex is -1 and the
+					// result grid rows are left as they are.
 					int i = this.cmbFluidType.SelectedIndex;
-                    COption cpc = (COption)cmbFluidType.Items[i];
-					this.EnableResultGridRows(cpc.id);
+					if (i != -1)
+					{
+						COption cpc = (COption)cmbFluidType.Items[i];
+						this.EnableResultGridRows(cpc.id);
+					}
 				}
 
 				this.LoadSolutionGrid();
@@ -641,8 +644,11 @@ namespace GSCtrl
 				if (this.cmbFluidType.Text != "")
 				{
 					int i = this.cmbFluidType.SelectedIndex;
-                    COption cpc = (COption)cmbFluidType.Items[i];
-					EnableFinalResultGridRows(cpc.id);
+					if (i != -1)
+					{
+						COption cpc = (COption)cmbFluidType.Items[i];
+						EnableFinalResultGridRows(cpc.id);
+					}
 
                     validate_Edition();
 				}
@@ -930,7 +936,7 @@ namespace GSCtrl
 				}
 
 				//If done from combo size, then update od, wall for "Use Default" drop down.
-				if (cmbInSched.SelectedText != "" && cmbPipeInSize.SelectedText != "")
+				if (cmbInSched.Text != "" && cmbPipeInSize.Text != "")
 				{
 					double dInOD = 0;
 					double dInWall = 0;
@@ -971,7 +977,7 @@ namespace GSCtrl
 
 
 				//If done from combo size, then update od, wall for "Use Default" drop down.
-				if (cmbOutSched.SelectedText != "" && cmbPipeOutSize.SelectedText != "")
+				if (cmbOutSched.Text != "" && cmbPipeOutSize.Text != "")
 				{
 					double dOutOD = 0;
 					double dOutWall = 0;
@@ -987,7 +993,11 @@ namespace GSCtrl
 		private void button2_Click(object sender, System.EventArgs e)
 		{
             // Steam Conditioning is excluded by its display text. With no application type
-            // selected, the cast gives null and reading .value throws.
+            // selected, nothing is done.
+            if (cmbApplicationType.SelectedItem == null)
+            {
+                return;
+            }
             if (((COption)cmbApplicationType.SelectedItem).value != "Steam Conditioning")
             {
                 DoPreliminarySizing();

@@ -56,10 +56,10 @@ namespace GSCtrl
                         {
                             PreparePositionerTubingInput(param, ref newSolution);
 
-                            // Element 0 is read before Count is checked below, so an empty but
-                            // non-null list throws here rather than being rejected.
-                            typeActuatorTrimData td = (typeActuatorTrimData)newSolution.arActuatorTrimData[0];
-                            MNSSEL.actuatorData ad = td.ad;
+                            // Element 0 is read only when the list is not empty; an empty list is
+                            // rejected by the Count check below.
+                            typeActuatorTrimData td = newSolution.arActuatorTrimData.Count > 0 ? (typeActuatorTrimData)newSolution.arActuatorTrimData[0] : default(typeActuatorTrimData);
+                            MNSSEL.actuatorData ad = newSolution.arActuatorTrimData.Count > 0 ? td.ad : default(MNSSEL.actuatorData);
 
                             // do actuator sizing...
                             if ((newSolution.arActuatorTrimData.Count > 0)
@@ -312,8 +312,8 @@ namespace GSCtrl
                         {
                             PreparePositionerTubingInput(param, ref newSolution);
 
-                            typeActuatorTrimData td = (typeActuatorTrimData)newSolution.arActuatorTrimData[0];
-                            MNSSEL.actuatorData ad = td.ad;
+                            typeActuatorTrimData td = newSolution.arActuatorTrimData.Count > 0 ? (typeActuatorTrimData)newSolution.arActuatorTrimData[0] : default(typeActuatorTrimData);
+                            MNSSEL.actuatorData ad = newSolution.arActuatorTrimData.Count > 0 ? td.ad : default(MNSSEL.actuatorData);
 
                             // do actuator sizing...
                             if ((newSolution.arActuatorTrimData.Count > 0)
@@ -737,9 +737,10 @@ namespace GSCtrl
 			tmpRs = m_PDRC.GetSizingMessageSeverity((int)err_number);
 			if (!(tmpRs == null))
 			{
-				// MoveFirst runs before the BOF/EOF check, so an empty recordset may raise from
-				// MoveFirst before that check is reached.
-				tmpRs.MoveFirst();
+				// MoveFirst runs only when the recordset is not empty, so an empty recordset
+				// falls through the BOF/EOF check below.
+				if (!tmpRs.BOF || !tmpRs.EOF)
+					tmpRs.MoveFirst();
 				if (((!tmpRs.BOF) && (!tmpRs.EOF)))
 				{
 					if (Convert.ToString((tmpRs.Fields[(object)1]).Value) != "")

@@ -88,8 +88,8 @@ namespace GSCtrl
                     MyCompItem.szNet = GetParmValuef("Parameters.Pricing.Base.SubAssemblies.fBODFinalPrice").ToString();
                     m_CurrentComponentPrices.Add(MyCompItem);
                 }
-                // Adder rows never assign szListPrice. The item keeps whatever list text the most
-                // recent header or summary row wrote, and that text is stored with this row too.
+                // Adder rows clear szListPrice, so no list text of an earlier header or summary
+                // row is stored with them.
                 if (GetParmValue("Pricing.fBasePriceCharge") != "0" && GetParmValue("Pricing.fBasePriceCharge") != "")
                 {
                     // An adder is tested on its own parameter, not on whether its header row was
@@ -99,6 +99,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Valve Base Charge";
+                    MyCompItem.szListPrice = "";
                     // A "-1" adder shows CF in the charge column. Any other present value is shown
                     // as the raw parameter text, with no number formatting.
                     if (GetParmValue("Pricing.fBasePriceCharge") == "-1")
@@ -123,6 +124,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Oversized Ends Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fOversizeEndCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -142,6 +144,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Undersized Ends Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fUndersizeEndCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -161,6 +164,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 4;
                     MyCompItem.szSubComponent = "(+) Flange Profile Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fFlangeFinishCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -180,6 +184,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 5;
                     MyCompItem.szSubComponent = "(+) Body Bolting Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBodyBoltingCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -199,6 +204,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 6;
                     MyCompItem.szSubComponent = "(+) Line Bolting Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLineBoltingKitCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -220,6 +226,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 7;
                     MyCompItem.szSubComponent = "(+) Multi-Stage Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fMultistageCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -239,6 +246,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 8;
                     MyCompItem.szSubComponent = "(+) Steam Jacket Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSteamJacketCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -258,6 +266,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 9;
                     MyCompItem.szSubComponent = "(+) Bore Liner Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBoreLinerCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -277,6 +286,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 10;
                     MyCompItem.szSubComponent = "(+) Drain Plug Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fDrainPlugCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -296,6 +306,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 11;
                     MyCompItem.szSubComponent = "(+) Special Ends Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fEndTypeCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -315,6 +326,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 12;
                     MyCompItem.szSubComponent = "(+)Lifting Lug Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLiftingLugCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -336,6 +348,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 0;
                     MyCompItem.nSubSort = 13;
                     MyCompItem.szSubComponent = "(+) Valve Protection Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fProtectionCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -381,6 +394,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 1;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Bonnet Extension Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBonnetCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -400,6 +414,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 1;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Bellows Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBellowsCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -419,6 +434,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 1;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Guide Bushing / Bearing Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBearingCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -438,6 +454,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 1;
                     MyCompItem.nSubSort = 4;
                     MyCompItem.szSubComponent = "(+) Lubricator Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLubricatorCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -483,6 +500,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Trim Type Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTrimPriceCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -504,6 +522,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Trim Type Adder (with stroke)";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTrimTypeTravelCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -523,6 +542,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Trim Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTrimMaterialCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -542,6 +562,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 4;
                     MyCompItem.szSubComponent = "(+) Plug Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPlugMaterialCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -563,6 +584,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 5;
                     MyCompItem.szSubComponent = "(+) Plug Material Adder (with stroke)";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPlugMaterialTravelCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -582,6 +604,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 6;
                     MyCompItem.szSubComponent = "(+) Seat Ring Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSeatRingMaterialCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -601,6 +624,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 7;
                     MyCompItem.szSubComponent = "(+) Cage Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fCageMaterialCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -620,6 +644,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 8;
                     MyCompItem.szSubComponent = "(+) Reduced Capacity Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fReducedCapacityCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -639,6 +664,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 9;
                     MyCompItem.szSubComponent = "(+) Leakage Class Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fClassVLeakageCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -658,6 +684,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 10;
                     MyCompItem.szSubComponent = "(+) Stem/Shaft Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fStemShaftCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -680,6 +707,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 15;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Stem Protection Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fStemProtectionCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -699,6 +727,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 11;
                     MyCompItem.szSubComponent = "(+) Plug Type Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPlugCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -718,6 +747,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 12;
                     MyCompItem.szSubComponent = "(+) Conical Spring Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fConicalSpringCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -737,6 +767,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 13;
                     MyCompItem.szSubComponent = "(+) Seal Ring Set Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSealRingCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -756,6 +787,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 2;
                     MyCompItem.nSubSort = 14;
                     MyCompItem.szSubComponent = "(+) Liner Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLinerCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -800,6 +832,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 3;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Packing Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPackingCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -819,6 +852,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 3;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Packing Box O-Ring Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPackingBoxORingCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -869,6 +903,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fActuatorCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -888,6 +923,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fActuatorMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -907,6 +943,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Diaphragm Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fDiaphragmMaterialCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -926,6 +963,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 4;
                     MyCompItem.szSubComponent = "(+) Yoke Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fYokeMaterialCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -945,6 +983,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 5;
                     MyCompItem.szSubComponent = "(+) Handwheel Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fHandWheelCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -964,6 +1003,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 6;
                     MyCompItem.szSubComponent = "(+) Limit Stops Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLimitStopCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -983,6 +1023,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 7;
                     MyCompItem.szSubComponent = "(+) Adjustment Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fActuatorAdjustCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1002,6 +1043,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 8;
                     MyCompItem.szSubComponent = "(+) Cylinder Tube Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fCylinderMaterialCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1021,6 +1063,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 9;
                     MyCompItem.szSubComponent = "(+) Low Temperature Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLowTemperatureCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1040,6 +1083,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 10;
                     MyCompItem.szSubComponent = "(+) Bolting Material Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBoltingMaterialCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1061,6 +1105,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 11;
                     MyCompItem.szSubComponent = "(+) Pneumatic Connection Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fAirConnectionCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1082,6 +1127,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 12;
                     MyCompItem.szSubComponent = "(+) Protection Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fActuatorProtectCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1103,6 +1149,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 13;
                     MyCompItem.szSubComponent = "(+) Compliance Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fActuatorComplianceCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1122,6 +1169,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 14;
                     MyCompItem.szSubComponent = "(+) ITP Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fActuatorITPCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1141,6 +1189,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 5;
                     MyCompItem.nSubSort = 15;
                     MyCompItem.szSubComponent = "(+) Painting Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fActuatorPaintCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1191,6 +1240,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 6;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Volume Tank Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fVolumeTankCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1237,6 +1287,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Positioner Base Charge";
+                    MyCompItem.szListPrice = "";
                     // Only the "-1" value is tested here. Any other present reading of
                     // fPositionerCharge is copied straight into the charge column.
                     if (GetParmValue("Pricing.fPositionerCharge") == "-1")
@@ -1260,6 +1311,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Positioner Remote Mount Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerRemoteMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1281,6 +1333,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Diagnostic Level Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerDiagnosticLevelCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1300,6 +1353,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 4;
                     MyCompItem.szSubComponent = "(+) Pneumatic Train Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerPneumaticTrainCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1319,6 +1373,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 5;
                     MyCompItem.szSubComponent = "(+) Positioner Display Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerDisplayCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1338,6 +1393,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 6;
                     MyCompItem.szSubComponent = "(+) Option Board Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerOptionBoardCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1357,6 +1413,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 7;
                     MyCompItem.szSubComponent = "(+) Firmware Download Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerFirmwareDownloadCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1376,6 +1433,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 8;
                     MyCompItem.szSubComponent = "(+) Electrical Connection Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerElectConnectionCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1395,6 +1453,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 9;
                     MyCompItem.szSubComponent = "(+) Pneumatic Connection Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerAirConnectionCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1414,6 +1473,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 10;
                     MyCompItem.szSubComponent = "(+) Modular Bypass Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerModularBypassCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1433,6 +1493,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 11;
                     MyCompItem.szSubComponent = "(+) Cam Characteristic Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerCamCharacterCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1454,6 +1515,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 12;
                     MyCompItem.szSubComponent = "(+) Positioner Mounting Kit Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerMountKitCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1473,6 +1535,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 13;
                     MyCompItem.szSubComponent = "(+) Positioner Mount Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1494,6 +1557,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 14;
                     MyCompItem.szSubComponent = "(+) Protection Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerProtectionCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1513,6 +1577,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 15;
                     MyCompItem.szSubComponent = "(+) Compliance Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerComplianceCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1537,6 +1602,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 16;
                     MyCompItem.szSubComponent = "(+) ITP Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerITPCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1558,6 +1624,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 7;
                     MyCompItem.nSubSort = 17;
                     MyCompItem.szSubComponent = "(+) Painting Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerPaintCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1603,6 +1670,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 8;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Airset Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerAirsetCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1622,6 +1690,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 8;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Airset Gauge Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerAirsetGaugeCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1641,6 +1710,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 8;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Airset Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fPositionerAirsetMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1689,6 +1759,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 9;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Transducer Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransducerCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1708,6 +1779,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 9;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Transducer Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransducerMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1727,6 +1799,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 9;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Transducer Remote Mount Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransducerRemMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1768,6 +1841,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 10;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Airset Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransducerAirsetCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1787,6 +1861,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 10;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Airset Gauge Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransducerAirsetGaugeCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1806,6 +1881,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 10;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Airset Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransducerAirsetMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1851,6 +1927,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 11;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Position Switch Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSwitchCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1870,6 +1947,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 11;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Position Switch Reverse Action Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSwitchReverseActionCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1889,6 +1967,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 11;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Position Switch Additional Switch Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSwitchAdditionalSwitchCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1908,6 +1987,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 11;
                     MyCompItem.nSubSort = 4;
                     MyCompItem.szSubComponent = "(+) Position Switch Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSwitchMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1929,6 +2009,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 11;
                     MyCompItem.nSubSort = 5;
                     MyCompItem.szSubComponent = "(+) Position Switch Mounting Kit Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSwitchMountKitCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1973,6 +2054,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 12;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Solenoid Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSolenoidCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -1992,6 +2074,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 12;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Solenoid Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSolenoidMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2013,6 +2096,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 12;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Solenoid Mounting Kit Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSolenoidMountKitCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2053,6 +2137,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 13;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Airset Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSolenoidAirsetCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2072,6 +2157,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 13;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Airset Gauge Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSolenoidAirsetGaugeCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2091,6 +2177,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 13;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Airset Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fSolenoidAirsetMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2135,6 +2222,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 14;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Booster Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBoosterCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2154,6 +2242,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 14;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Booster Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBoosterMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2194,6 +2283,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 15;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Airset Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBoosterAirsetCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2213,6 +2303,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 15;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Airset Gauge Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBoosterAirsetGaugeCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2232,6 +2323,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 15;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Airset Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fBoosterAirsetMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2280,6 +2372,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 16;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Airset Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fAdditionalAirsetCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2299,6 +2392,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 16;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Airset Gauge Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fAdditionalAirsetGaugeCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2318,6 +2412,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 16;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Airset Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fAdditionalAirsetMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2363,6 +2458,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 17;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Air Pressure Regulator Base Charge 1";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransferLockup1Charge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2382,6 +2478,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 17;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Air Pressure Regulator Base Charge 2";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransferLockup2Charge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2401,6 +2498,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 17;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Air Pressure Regulator Base Charge 3";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransferLockup3Charge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2442,6 +2540,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 18;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Airset Base Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransferLockupAirsetCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2461,6 +2560,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 18;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Airset Gauge Adder";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransferLockupAirsetGaugeCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2480,6 +2580,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 18;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Airset Mounting Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fTransferLockupAirsetMountCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2523,6 +2624,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 19;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Reducer Nipple Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fInletPipeWeldCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2544,6 +2646,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 19;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Pre-Weld Heat Treatment";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fInletPipePWHTCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2587,6 +2690,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 20;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Reducer Nipple Charge";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fOutletPipeWeldCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2608,6 +2712,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 20;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Pre-Weld Heat Treatment";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fOutletPipePWHTCharge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2651,6 +2756,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 21;
                     MyCompItem.nSubSort = 1;
                     MyCompItem.szSubComponent = "(+) Restrictor Base Charge 1";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLODBRestrictor1Charge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2670,6 +2776,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 21;
                     MyCompItem.nSubSort = 2;
                     MyCompItem.szSubComponent = "(+) Restrictor Base Charge 2";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLODBRestrictor2Charge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";
@@ -2689,6 +2796,7 @@ namespace GSCtrl
                     MyCompItem.nComponentSort = 21;
                     MyCompItem.nSubSort = 3;
                     MyCompItem.szSubComponent = "(+) Restrictor Base Charge 3";
+                    MyCompItem.szListPrice = "";
                     if (GetParmValue("Pricing.fLODBRestrictor3Charge") == "-1")
                     {
                         MyCompItem.szSubComponentCharge = "CF";

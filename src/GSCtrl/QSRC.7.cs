@@ -70,13 +70,12 @@ namespace GSCtrl
 
                 if (GetParmValue("Pricing.fBasePriceCharge") != "0" && GetParmValue("Pricing.fBasePriceCharge") != "")
                 {
-                    // The adder label has no bracketed suffix. szListPrice is not written, so it
-                    // still holds the body list price text, or the initial value if the body block
-                    // was skipped.
+                    // The adder label has no bracketed suffix, and the list price is left empty.
                     udtComponentPrice.szComponent = "Body S/A";
                     udtComponentPrice.nComponentSort = 0;
                     udtComponentPrice.nSubSort = 1;
                     udtComponentPrice.szSubComponent = "(+) Base Charge";
+                    udtComponentPrice.szListPrice = "";
 
                     // An adder charge of "-1" is also shown as "CF".
                     if (GetParmValue("Pricing.fBasePriceCharge") == "-1")
@@ -128,6 +127,7 @@ namespace GSCtrl
                     // Plug, disc and later adders follow the body adder pattern, each with the
                     // next nSubSort within its component.
                     udtComponentPrice.szSubComponent = "(+) Plug Material Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fPlugMaterialCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -146,6 +146,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 1;
                     udtComponentPrice.nSubSort = 2;
                     udtComponentPrice.szSubComponent = "(+) Disc Material Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fDiscMaterialCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -192,6 +193,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 2;
                     udtComponentPrice.nSubSort = 1;
                     udtComponentPrice.szSubComponent = "(+) Spring Case Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fSpringCaseMaterialCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -210,6 +212,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 2;
                     udtComponentPrice.nSubSort = 2;
                     udtComponentPrice.szSubComponent = "(+) Diaphragm Material Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fDiaphragmMaterialCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -228,6 +231,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 2;
                     udtComponentPrice.nSubSort = 3;
                     udtComponentPrice.szSubComponent = "(+) Diaphragm Protector Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fDiaphragmProtectionCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -246,6 +250,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 2;
                     udtComponentPrice.nSubSort = 4;
                     udtComponentPrice.szSubComponent = "(+) Set Screw Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fSetScrewCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -290,6 +295,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 3;
                     udtComponentPrice.nSubSort = 1;
                     udtComponentPrice.szSubComponent = "(+) Compliance Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fComplainceCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -332,6 +338,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 4;
                     udtComponentPrice.nSubSort = 1;
                     udtComponentPrice.szSubComponent = "(+) ITP Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fITPCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -371,6 +378,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 5;
                     udtComponentPrice.nSubSort = 1;
                     udtComponentPrice.szSubComponent = "(+) Painting Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fPaintCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";
@@ -389,6 +397,7 @@ namespace GSCtrl
                     udtComponentPrice.nComponentSort = 5;
                     udtComponentPrice.nSubSort = 2;
                     udtComponentPrice.szSubComponent = "(+) Packaging Adder";
+                    udtComponentPrice.szListPrice = "";
 
                     if (GetParmValue("Pricing.fPackingCharge") == "-1")
                         udtComponentPrice.szSubComponentCharge = "CF";

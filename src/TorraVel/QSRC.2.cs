@@ -70,8 +70,9 @@ namespace GSCtrl
                     myPrice.nSubSort = 1;
                     // The "(+)" prefix marks this row as a charge added to the component above it.
                     myPrice.szSubComponent = "(+) Base Charge";
+                    myPrice.szListPrice = "";
                     // An adder charge of "-1" is shown as "CF" in the charge column. The list
-                    // price column is not assigned here.
+                    // price column is left empty.
                     if (GetParmValue("Pricing.fBasePriceCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -95,6 +96,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 0;
                     myPrice.nSubSort = 2;
                     myPrice.szSubComponent = "(+) Flange Profile Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fFlangeFinishCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -112,6 +114,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 0;
                     myPrice.nSubSort = 3;
                     myPrice.szSubComponent = "(+) Special Range Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fRangeCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -149,6 +152,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 1;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+) Instrument Charge";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fInstrumentCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -166,6 +170,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 1;
                     myPrice.nSubSort = 2;
                     myPrice.szSubComponent = "(+) Output Connection Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fOutputConnectionCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -203,6 +208,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 2;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+) Torque Tube Charge";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fTorqueTubeCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -240,6 +246,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 3;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+) Drain Connection Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fDrainCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -277,6 +284,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 4;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+)Vent Connection Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fVentCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -301,12 +309,12 @@ namespace GSCtrl
                         myPrice.szListPrice = GetParmValue("Pricing.Base.Protection.fListPrice");
                     }
 
-                    // The discount and net of this row are read from the Pricing.Base.Compliance
+                    // The discount and net of this row are read from the Pricing.Base.Protection
                     // keys.
                     myPrice.szSubComponentCharge = "";
                     myPrice.szCNPrice = GetParmValuef("Pricing.Base.Protection.fConsumerNet").ToString();
-                    myPrice.szDiscount = GetParmValue("Pricing.Base.Compliance.fDiscount");
-                    myPrice.szNet = GetParmValuef("Pricing.Base.Compliance.fFinalPrice").ToString();
+                    myPrice.szDiscount = GetParmValue("Pricing.Base.Protection.fDiscount");
+                    myPrice.szNet = GetParmValuef("Pricing.Base.Protection.fFinalPrice").ToString();
                     m_CurrentComponentPrices.Add(myPrice);
                 }
 
@@ -316,6 +324,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 5;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+)Protection Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fProtectionCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -354,6 +363,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 6;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+)Compliance Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fComplainceCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -390,6 +400,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 7;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+)ITP Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fITPCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -453,6 +464,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 9;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+) Painting Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fPaintCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {
@@ -472,6 +484,7 @@ namespace GSCtrl
                     myPrice.nComponentSort = 9;
                     myPrice.nSubSort = 1;
                     myPrice.szSubComponent = "(+) Packaging Adder";
+                    myPrice.szListPrice = "";
                     if (GetParmValue("Pricing.fPackingCharge") == "-1") {
                         myPrice.szSubComponentCharge = "CF";
                     } else {

@@ -27,7 +27,7 @@ namespace GSCtrl
 			{
 				// This single variable is reused for every row. Each block overwrites only the
 				// fields it assigns, and every other field keeps the value left by the block
-				// before it. Adder rows never assign szListPrice, so they keep the list price text
+				// before it. Adder rows clear szListPrice, so they do not keep the list price text
 				// of the last header row. No accessory row assigns nSort or szCateogory, so those
 				// keep their initial values until they are set just before the net adder rows. A
 				// new block must assign every field it needs to differ from the previous row.
@@ -92,13 +92,12 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fActuatorCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
 						tmpComponentCharges.szSubComponentCharge = GetParmValue("Pricing.fActuatorCharge");
-					// Consumer net and discount are blanked on adder rows. szListPrice is not
-					// assigned here and keeps the header's list price text, as described where the
-					// variable is created.
+					// Consumer net and discount are blanked on adder rows, as szListPrice is above.
 					tmpComponentCharges.szCNPrice = "";
 					tmpComponentCharges.szDiscount = "";
 					// Adder rows carry "0" in szNet, not an empty string, so a numeric sum over
@@ -116,6 +115,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fActuatorMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -133,6 +133,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Diaphragm Material Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fDiaphragmMaterialCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -150,6 +151,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 4;
 					tmpComponentCharges.szSubComponent = "(+) Yoke Material Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fYokeMaterialCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -167,6 +169,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 5;
 					tmpComponentCharges.szSubComponent = "(+) Handwheel Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fHandWheelCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -184,6 +187,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 6;
 					tmpComponentCharges.szSubComponent = "(+) Limit Stops Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fLimitStopCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -201,6 +205,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 7;
 					tmpComponentCharges.szSubComponent = "(+) Adjustment Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fActuatorAdjustCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -218,6 +223,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 8;
 					tmpComponentCharges.szSubComponent = "(+) Cylinder Tube Material Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fCylinderMaterialCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -235,6 +241,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 9;
 					tmpComponentCharges.szSubComponent = "(+) Low Temperature Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fLowTemperatureCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -252,6 +259,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 10;
 					tmpComponentCharges.szSubComponent = "(+) Bolting Material Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fBoltingMaterialCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -271,6 +279,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 11;
 					tmpComponentCharges.szSubComponent = "(+) Pneumatic Connection Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fAirConnectionCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -289,6 +298,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 12;
 					tmpComponentCharges.szSubComponent = "(+) Protection Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fActuatorProtectCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -307,6 +317,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 13;
 					tmpComponentCharges.szSubComponent = "(+) Compliance Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fActuatorComplianceCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -324,6 +335,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 14;
 					tmpComponentCharges.szSubComponent = "(+) ITP Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fActuatorITPCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -342,6 +354,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 1;
 					tmpComponentCharges.nSubSort = 15;
 					tmpComponentCharges.szSubComponent = "(+) Painting Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fActuatorPaintCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -382,6 +395,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 2;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Volume Tank Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fVolumeTankCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -420,6 +434,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Positioner Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -437,6 +452,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Positioner Remote Mount Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerRemoteMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -454,6 +470,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Diagnostic Level Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerDiagnosticLevelCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -471,6 +488,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 4;
 					tmpComponentCharges.szSubComponent = "(+) Pneumatic Train Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerPneumaticTrainCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -488,6 +506,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 5;
 					tmpComponentCharges.szSubComponent = "(+) Positioner Display Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerDisplayCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -505,6 +524,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 6;
 					tmpComponentCharges.szSubComponent = "(+) Option Board Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerOptionBoardCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -522,6 +542,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 7;
 					tmpComponentCharges.szSubComponent = "(+) Firmware Download Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerFirmwareDownloadCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -539,6 +560,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 8;
 					tmpComponentCharges.szSubComponent = "(+) Electrical Connection Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerElectConnectionCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -557,6 +579,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 9;
 					tmpComponentCharges.szSubComponent = "(+) Pneumatic Connection Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerAirConnectionCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -574,6 +597,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 10;
 					tmpComponentCharges.szSubComponent = "(+) Modular Bypass Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerModularBypassCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -591,6 +615,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 11;
 					tmpComponentCharges.szSubComponent = "(+) Cam Characteristic Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerCamCharacterCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -609,6 +634,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 12;
 					tmpComponentCharges.szSubComponent = "(+) Positioner Mounting Kit Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerMountKitCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -626,6 +652,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 13;
 					tmpComponentCharges.szSubComponent = "(+) Positioner Mount Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -643,6 +670,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 14;
 					tmpComponentCharges.szSubComponent = "(+) Protection Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerProtectionCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -660,6 +688,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 15;
 					tmpComponentCharges.szSubComponent = "(+) Compliance Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerComplianceCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -676,6 +705,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 16;
 					tmpComponentCharges.szSubComponent = "(+) ITP Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerITPCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -692,6 +722,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 3;
 					tmpComponentCharges.nSubSort = 17;
 					tmpComponentCharges.szSubComponent = "(+) Painting Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerPaintCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -732,6 +763,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 4;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Airset Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerAirsetCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -749,6 +781,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 4;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Airset Gauge Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerAirsetGaugeCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -766,6 +799,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 4;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Airset Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fPositionerAirsetMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -808,6 +842,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 5;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Transducer Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fTransducerCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -825,6 +860,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 5;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Transducer Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fTransducerMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -843,6 +879,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 5;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Transducer Remote Mount Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fTransducerRemMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -880,6 +917,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 6;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Airset Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fTransducerAirsetCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -897,6 +935,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 6;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Airset Gauge Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fTransducerAirsetGaugeCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -914,6 +953,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 6;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Airset Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fTransducerAirsetMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -953,6 +993,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 7;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Position Switch Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSwitchCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -970,6 +1011,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 7;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Position Switch Reverse Action Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSwitchReverseActionCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -987,6 +1029,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 7;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Position Switch Additional Switch Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSwitchAdditionalSwitchCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1004,6 +1047,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 7;
 					tmpComponentCharges.nSubSort = 4;
 					tmpComponentCharges.szSubComponent = "(+) Position Switch Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSwitchMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1021,6 +1065,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 7;
 					tmpComponentCharges.nSubSort = 5;
 					tmpComponentCharges.szSubComponent = "(+) Position Switch Mounting Kit Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSwitchMountKitCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1060,6 +1105,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 8;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Solenoid Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSolenoidCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1077,6 +1123,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 8;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Solenoid Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSolenoidMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1094,6 +1141,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 8;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Solenoid Mounting Kit Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSolenoidMountKitCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1130,6 +1178,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 9;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Airset Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSolenoidAirsetCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1147,6 +1196,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 9;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Airset Gauge Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSolenoidAirsetGaugeCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1164,6 +1214,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 9;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Airset Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fSolenoidAirsetMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1202,6 +1253,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 10;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Booster Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fBoosterCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1219,6 +1271,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 10;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Booster Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fBoosterMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1255,6 +1308,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 11;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Airset Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fBoosterAirsetCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1272,6 +1326,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 11;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Airset Gauge Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fBoosterAirsetGaugeCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1289,6 +1344,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 11;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Airset Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fBoosterAirsetMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1330,6 +1386,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 12;
 					tmpComponentCharges.nSubSort = 1;
 					tmpComponentCharges.szSubComponent = "(+) Airset Base Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fAdditionalAirsetCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1347,6 +1404,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 12;
 					tmpComponentCharges.nSubSort = 2;
 					tmpComponentCharges.szSubComponent = "(+) Airset Gauge Adder";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fAdditionalAirsetGaugeCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else
@@ -1365,6 +1423,7 @@ namespace GSCtrl
 					tmpComponentCharges.nComponentSort = 12;
 					tmpComponentCharges.nSubSort = 3;
 					tmpComponentCharges.szSubComponent = "(+) Airset Mounting Charge";
+					tmpComponentCharges.szListPrice = "";
 					if (GetParmValue("Pricing.fAdditionalAirsetMountCharge") == "-1")
 						tmpComponentCharges.szSubComponentCharge = "CF";
 					else

@@ -100,6 +100,7 @@ namespace GSCtrl.Tests
                     "Actuation - [Model:SD-25 Size:25] 1701", "Positioner - [DP-10 with stainless housing] 1174.5",
                     "ITP 486", "UN-001-Witnessed hydrotest 315",
                 }, prices(q));
+                Assert.Equal("", ((QSRC.typeComponentPrice)q.m_CurrentComponentPrices[1]).szListPrice); // an adder has no list price
                 Assert.Equal(new[] { "SYS05", "UN-001" }, notes(q));
                 Assert.Equal(new[] { "Valve End Connections/End Connections: RTJ flanged per CS-114",
                     "Positioner/Model: DP-10 with stainless housing" }, exceptions(q));
@@ -126,6 +127,7 @@ namespace GSCtrl.Tests
                     "Actuation - [Model: Size:100 sq in (oversize)] 2106", "Actuation (+) Base Charge 0",
                     "Positioner - [] 1174.5",
                 }, prices(q));
+                Assert.Equal("", ((QSRC.typeComponentPrice)q.m_CurrentComponentPrices[1]).szListPrice);
                 Assert.Equal(new[] { "Actuator/Size: 100 sq in (oversize)" }, exceptions(q));
 
                 q.LoadLine("5"); // control valve with a custom body material

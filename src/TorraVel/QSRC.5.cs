@@ -253,10 +253,10 @@ namespace GSCtrl
                 myCommand.Parameters.AddWithValue("@ITP_DESIGNATION", sDegisnation.ToString());
 
                 OleDbDataReader myReader = myCommand.ExecuteReader();
-                // The result of Read is not checked. When no plan has this designation, GetValue
-                // throws and the method returns "" once the error is handled.
-                myReader.Read();
-                iITPId = myReader.GetValue(myReader.GetOrdinal("ITP_ID")).ToString(); 
+                // When no plan has this designation, Read returns false and the method
+                // returns "".
+                if (myReader.Read())
+                    iITPId = myReader.GetValue(myReader.GetOrdinal("ITP_ID")).ToString(); 
                 if (!myReader.IsClosed)
                     myReader.Close();
                 myCommand.Dispose();

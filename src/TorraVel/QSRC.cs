@@ -236,6 +236,9 @@ namespace GSCtrl
                     sFNRef = nReader.GetValue(nReader.GetOrdinal("REFERENCE")).ToString();
                     sFNTitle = nReader.GetValue(nReader.GetOrdinal("TITLE")).ToString();
                     sFNPrice = nReader.GetValue(nReader.GetOrdinal("LIST_PRICE")).ToString();
+                    // A note without a list price is skipped, as one priced at zero is.
+                    if (sFNPrice == "")
+                        continue;
                     // Component text is the reference and title joined by a hyphen.
                     newprice.szComponent = sFNRef;
                     newprice.szComponent = newprice.szComponent + "-";
@@ -316,6 +319,9 @@ namespace GSCtrl
                     sFNRef = nReader.GetValue(nReader.GetOrdinal("REFERENCE")).ToString();
                     sFNTitle = nReader.GetValue(nReader.GetOrdinal("TITLE")).ToString();
                     sFNPrice = nReader.GetValue(nReader.GetOrdinal("LIST_PRICE")).ToString();
+                    // A note without a list price is skipped, as one priced at zero is.
+                    if (sFNPrice == "")
+                        continue;
                     newprice.szComponent = sFNRef;
                     newprice.szComponent = newprice.szComponent + "-";
                     newprice.szComponent = newprice.szComponent + sFNTitle;

@@ -137,6 +137,21 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
+        public void Q2_FactoryNoteWithoutListPriceIsLeftOutAndTheNextNoteKept()
+        {
+            string file = SampleData.Quote();
+            ControlSearchTests.Read(file, "UPDATE FACTORY_NOTES SET LIST_PRICE = NULL WHERE REFERENCE = 'UN-001'");
+            List<string> seen = new List<string>();
+            using (QSRC q = Open(file, seen))
+            {
+                q.LoadLine("3");
+                Assert.Equal(new[] { "UN-002-Extra nameplate" },
+                    Strings<QSRC.typeComponentPrice>(q.m_CurrentComponentPrices, p => p.szComponent).Where(c => c.StartsWith("UN-")));
+            }
+            Assert.Empty(seen);
+        }
+
+        [Fact]
         public void Q3_ParameterAndDefaultReaders()
         {
             const string Row = "Parameters.Sizing.ServiceData.ServiceConditions.Condition1.fRow";

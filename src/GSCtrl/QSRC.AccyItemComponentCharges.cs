@@ -1547,7 +1547,7 @@ namespace GSCtrl
 					ExceptionHandler.WriteLog(pException.Message, "LoadAccyItemComponentCharges", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
 					// The process exits with code 7, and whatever started it can tell this failure
 					// from a normal exit by that code.
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 		}

@@ -46,7 +46,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "isITPVaild", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 
@@ -87,7 +87,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "isAccessoryItem", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 
@@ -198,7 +198,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getNoteAppliedFor", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 			return sAppliedFor;	
@@ -350,7 +350,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getPaintNoteAppliedFor", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 
@@ -414,7 +414,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getAdditionalTags", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 			return tmpTags;
@@ -464,7 +464,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getAdditionalTags", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 			return tmpSNo;
@@ -540,7 +540,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getITPComments", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 			return sITPComment;
@@ -580,7 +580,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getITPAcceptanceCriteria", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 					
@@ -618,7 +618,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getSecondryTagList", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 		}
@@ -653,7 +653,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getSecondryTagList", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 		}
@@ -706,7 +706,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "CheckITPAssignment", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 				return false;
 			}
@@ -759,7 +759,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "CheckService", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 				return false;
 			}
@@ -814,7 +814,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getNONStandardITPOptions", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 			return sOptIds;			
@@ -866,7 +866,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getStandardOptsWthInsp_points", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 			return sResult;			
@@ -900,7 +900,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "CheckTranslation", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 
@@ -926,7 +926,7 @@ namespace GSCtrl
                 else
                 {
                     GSCtrl.ExceptionHandler.WriteLog(ex.Message, "getNetPrice", "QSRC", ref  notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 			return fNetPrice;

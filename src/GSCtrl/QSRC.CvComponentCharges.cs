@@ -3070,10 +3070,10 @@ namespace GSCtrl
                     // The log entry records the exception message only, not the stack trace, and
                     // names this method and class as its source.
                     ExceptionHandler.WriteLog(myException.Message, "LoadCvComponentCharges", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    // Environment.Exit(7) ends the whole process with exit code 7. No code after
+                    // Environment.Exit((int)ExitCode.EXIT_FAILURE) ends the whole process with exit code 7. No code after
                     // this method runs in this mode, so the non-zero exit code is the only sign of
                     // the failure that reaches a caller.
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }

@@ -182,7 +182,7 @@ namespace GSCtrl
 				else 
 				{
 					ExceptionHandler.WriteLog(f.Message, "LoadItemUserNotes", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);  
-					System.Environment.Exit(7);             
+					System.Environment.Exit((int)ExitCode.EXIT_FAILURE);             
 				}
 
 			} 
@@ -242,7 +242,7 @@ namespace GSCtrl
 				{
                   
 					ExceptionHandler.WriteLog(C.Message, "LoadExceptions", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);  
-					System.Environment.Exit(7);
+					System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
 
 				}
 			} 
@@ -821,7 +821,7 @@ namespace GSCtrl
 				{
                   
 					ExceptionHandler.WriteLog(C.Message, "LoadCvExceptions", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);  
-					System.Environment.Exit(7);
+					System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
 
 				}
 			} 

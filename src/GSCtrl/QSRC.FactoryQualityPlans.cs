@@ -98,7 +98,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadFactoryQPlan_Special", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -172,7 +172,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "LoadFQP_Special_CustomOptions", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			
 			
@@ -236,7 +236,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "GetFQPSpecialValues", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -270,7 +270,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "getITPID", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
             return iITPId;
@@ -304,7 +304,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "getITPTypeID", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
             // This conversion runs outside the try block, so a failure to parse iITPTypeId is
@@ -413,7 +413,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadQp_Impact", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }

@@ -174,7 +174,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "LoadCustomITPOption", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 		}
@@ -220,7 +220,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "getCustomDesc", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 			return sValue;
@@ -301,7 +301,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "GetITPValues", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 		}
@@ -352,7 +352,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "getTrans_SamplePlan", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 			return sReturn;
@@ -396,7 +396,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "getITPOptions", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 			return sReturn ;
@@ -456,7 +456,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "LoadITPHeadersInfo", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 		}
@@ -498,7 +498,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "LoadLanguageControl", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 		}
@@ -551,7 +551,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "GetQPDesc", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 			return sDesc;
@@ -597,7 +597,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "GetQPFactoryProcedure", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 			return sDesc;
@@ -647,7 +647,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "GetQPCategory", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 			return sDesc;
@@ -700,7 +700,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "IsQPStandard", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 			return bIsStandard;
@@ -748,7 +748,7 @@ namespace GSCtrl
 				else
 				{
 					ExceptionHandler.WriteLog(ex.Message, "GetQPTitle", "QSRC", ref notifyIcon1,sVNXFile,sPrintStartTime);
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 				}
 			}
 			return sDesc;

@@ -84,7 +84,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(er.Message, "CalcPctCv", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 
@@ -150,7 +150,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(er.Message, "LoadLast5Revs", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -189,7 +189,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(er.Message, "LoadItemComponentCharges", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -275,7 +275,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(er.Message, "LoadItemFactoryNotePrices", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -355,7 +355,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(er.Message, "LoadItemFactoryNotePrices", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }

@@ -93,7 +93,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadProjectDefaults", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -284,7 +284,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadProjectItems", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -315,7 +315,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "SetCurrentLine", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -353,7 +353,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadLine", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -413,7 +413,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadCONFIG", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -478,7 +478,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadUserParmRevisions", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -537,7 +537,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadItemRevisions", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -564,7 +564,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadItemNotes", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -707,7 +707,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadItemPaintNote", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -837,7 +837,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(ex.Message, "LoadItemQualityPlans", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -888,7 +888,7 @@ namespace GSCtrl
                     else
                     {
                         ExceptionHandler.WriteLog(ex.Message, "IsStdTecNotes", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                        Environment.Exit(7);
+                        Environment.Exit((int)ExitCode.EXIT_FAILURE);
                     }
                     return false;
                 }

@@ -694,7 +694,7 @@ namespace GSCtrl
                     // Log error to file
                     ExceptionHandler.WriteLog(excep.Message, "LoadLvComponentCharges", "QSRC", ref this.notifyIcon1, (this.sVNXFile), this.sPrintStartTime);
                     // Exit code 7 ends the whole process. Nothing after this call runs.
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }

@@ -124,7 +124,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "GetTranslatedParm", "QSRC", ref this.notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
             return sParmValue;
@@ -157,7 +157,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "BoolParmValue", "QSRC", ref this.notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
             // A parameter with no mapping row, or with an empty mapped name, counts as false.
@@ -195,7 +195,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "BoolGenericParmValue", "QSRC", ref this.notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
             if (sCust == "") return false;
@@ -293,7 +293,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "GetParmRevHigh", "QSRC", ref this.notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 			}
 			
@@ -320,7 +320,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "CheckCustom", "QSRC", ref this.notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -375,7 +375,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "ApplyParmTranslations", "QSRC", ref this.notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -400,7 +400,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "GetNaceCompliance", "QSRC", ref this.notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 

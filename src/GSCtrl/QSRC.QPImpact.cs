@@ -279,7 +279,7 @@ namespace GSCtrl
 					//**  Pass on the form parameter and other values to properly handle the exceptional information**//
 					ExceptionHandler.WriteLog(err.Message, "getQPImpact", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
 
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 
 				}
 			}
@@ -365,7 +365,7 @@ namespace GSCtrl
 					//**  Pass on the form parameter and other values to properly handle the exceptional information**//
 					ExceptionHandler.WriteLog(err.Message, "getITP_InspectionPoints", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
 
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 
 				}
 			}
@@ -429,7 +429,7 @@ namespace GSCtrl
 					//**  Pass on the form parameter and other values to properly handle the exceptional information**//
 					ExceptionHandler.WriteLog(err.Message, "Load_Technical_notes", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
 
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 
 				}
 			}
@@ -473,7 +473,7 @@ namespace GSCtrl
 					//**  Pass on the form parameter and other values to properly handle the exceptional information**//
 					ExceptionHandler.WriteLog(err.Message, "isLineVaild", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
 
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 
 				}
 			}
@@ -540,7 +540,7 @@ namespace GSCtrl
 					//**  Pass on the form parameter and other values to properly handle the exceptional information**//
 					ExceptionHandler.WriteLog(err.Message, "getProjectLanguage", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
 
-					Environment.Exit(7);
+					Environment.Exit((int)ExitCode.EXIT_FAILURE);
 
 				}
 			}

@@ -518,7 +518,7 @@ namespace GSCtrl
                     ExceptionHandler.WriteLog(theException.Message, "LoadCvComponentCharges", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
                     // Exit code 7 ends the whole process at once, so the calling code never runs
                     // after this point and the partial rows are never used.
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }

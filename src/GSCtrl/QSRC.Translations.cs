@@ -68,7 +68,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(err.Message, "getTransTechnicalNotes", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -123,7 +123,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(err.Message, "GetFulidName", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
             return sFluidName;
@@ -569,7 +569,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(err.Message, "GetItemCount", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
             return nReturn;
@@ -739,7 +739,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(err.Message.ToString(), "GetPositionerModel", "QSRC", ref this.notifyIcon1, this.sVNXFile, this.sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
             return sModelNum;

@@ -224,7 +224,7 @@ namespace GSCtrl
                 } else 
                 {
                     ExceptionHandler.WriteLog(exc.Message, "LoadAccyItemExceptions", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 } 
             }
         }
@@ -311,7 +311,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(exc.Message, "LoadFactoryQPlans", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -593,7 +593,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(exc.Message, "load_FactoryQP_Proc", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    System.Environment.Exit(7);
+                    System.Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 

@@ -150,7 +150,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "SetLanguageID", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -256,7 +256,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "LoadFile", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
                 return false;
             }
@@ -333,7 +333,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "CheckCO", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 
@@ -359,7 +359,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "LoadCO", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 
                 m_COCommand.Dispose();
@@ -421,7 +421,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "LoadQuoteNotes", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
         }
@@ -464,7 +464,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "PostQuoteFactoryNotes", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 
@@ -517,7 +517,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "PostQuotePaintNotes", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 
@@ -603,7 +603,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "PostQuoteQualityPlans", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 
@@ -701,7 +701,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "LoadPaintNoteMap", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 
@@ -727,7 +727,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "LoadCUSTOMER", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
                 m_COCommand.Dispose();
                 return;
@@ -776,7 +776,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "LoadCUSTOMER", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
 
                 m_COCommand.Dispose();
@@ -894,7 +894,7 @@ namespace GSCtrl
                 else
                 {
                     ExceptionHandler.WriteLog(e.Message, "LoadGSUserDefaults", "QSRC", ref notifyIcon1, sVNXFile, sPrintStartTime);
-                    Environment.Exit(7);
+                    Environment.Exit((int)ExitCode.EXIT_FAILURE);
                 }
             }
 

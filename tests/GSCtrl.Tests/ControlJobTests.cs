@@ -7,7 +7,7 @@ using Xunit;
 namespace GSCtrl.Tests
 {
     /// <summary>
-    /// Jobs J1-J6 of the guided-sell control on the sample quote (line 1: water, two cases, a saved valve
+    /// Jobs of the guided-sell control on the sample quote (line 1: water, two cases, a saved valve
     /// selection; line 5: nitrogen, one case, none saved), driven through the control's own controls and handlers.
     /// </summary>
     public class ControlJobTests
@@ -61,7 +61,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J1_StartFillsTheListsFromTheConfigurator()
+        public void StartFillsTheListsFromTheConfigurator()
         {
             using (var h = new ControlHost())
             {
@@ -79,7 +79,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J2_AttachingTheQuoteShowsItsProjectAndDefaults()
+        public void AttachingTheQuoteShowsItsProjectAndDefaults()
         {
             using (var h = new ControlHost())
             {
@@ -99,7 +99,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J3_AttachingAnItemFillsTheProcessDataGrid()
+        public void AttachingAnItemFillsTheProcessDataGrid()
         {
             using (var h = new ControlHost("1"))
             {
@@ -125,7 +125,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J4_ProcessDataEntryFollowsTheChoices()
+        public void ProcessDataEntryFollowsTheChoices()
         {
             using (var h = new ControlHost("1"))
             {
@@ -219,7 +219,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J5_ItemDefaultsShowTheLargestRequiredCvAndTheTemperatures()
+        public void ItemDefaultsShowTheLargestRequiredCvAndTheTemperatures()
         {
             using (var h = new ControlHost("1"))
             {
@@ -254,7 +254,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J6_ItemDefaultsRestoreTheLinesSavedSelection()
+        public void ItemDefaultsRestoreTheLinesSavedSelection()
         {
             using (var h = new ControlHost("1"))
             {

@@ -12,7 +12,7 @@ using Xunit;
 namespace GSCtrl.Tests
 {
     /// <summary>
-    /// Jobs J7-J11: the guided-sell search, the processing tab, choosing a solution, the transfer to the quote and
+    /// The guided-sell search, the processing tab, choosing a solution, the transfer to the quote and
     /// the close button, on the sample quote's item 1 (water, two cases) and item 5 (nitrogen), then the rules the
     /// search rests on.
     /// </summary>
@@ -79,7 +79,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J7_ProcessSolutionsListsTheGoodCandidates_WithoutPricingAccessNoListPrice()
+        public void ProcessSolutionsListsTheGoodCandidates_WithoutPricingAccessNoListPrice()
         {
             using (ControlHost h = Open())
             {
@@ -107,7 +107,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J8_ProcessingTabShowsTheRejectedCandidateWithItsReasonAndItsCaseResults()
+        public void ProcessingTabShowsTheRejectedCandidateWithItsReasonAndItsCaseResults()
         {
             using (ControlHost h = Open())
             {
@@ -131,7 +131,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J9_AChosenRowShowsItsDetailsAndFinalResults_ProceedLandsOnOutputBehindTheEditionGate()
+        public void AChosenRowShowsItsDetailsAndFinalResults_ProceedLandsOnOutputBehindTheEditionGate()
         {
             using (ControlHost h = Open())
             {
@@ -203,7 +203,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J10_TransferOfTheChosenSolutionWritesItIntoTheQuoteAndTellsTheHost()
+        public void TransferOfTheChosenSolutionWritesItIntoTheQuoteAndTellsTheHost()
         {
             using (new RestoredUserLibrary())
             {
@@ -241,7 +241,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J10_TransferWithoutAChosenSolutionWritesTheGasItemsInputsOnly()
+        public void TransferWithoutAChosenSolutionWritesTheGasItemsInputsOnly()
         {
             using (new RestoredUserLibrary())
             {
@@ -280,7 +280,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void J11_CloseUnloadsTheQuoteAndTellsTheHost_DisposeClosesTheConnections()
+        public void CloseUnloadsTheQuoteAndTellsTheHost_DisposeClosesTheConnections()
         {
             ControlHost h = new ControlHost("1");
             QSRC quote = h.Get<QSRC>("m_QSRC");

@@ -8,13 +8,13 @@ using static GSCtrl.Tests.QsrcTests;
 
 namespace GSCtrl.Tests
 {
-    /// <summary>QSRC's report jobs Q4-Q13 on the sample quote: quality plans, ITPs, notes, checks, tags, errors.</summary>
+    /// <summary>QSRC's report jobs on the sample quote: quality plans, ITPs, notes, checks, tags, errors.</summary>
     public class QsrcReportTests
     {
         private static readonly string Personal = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
         [Fact]
-        public void Q4_FactoryQualityPlanOfASpecialItp()
+        public void FactoryQualityPlanOfASpecialItp()
         {
             using (QSRC q = Open())
             {
@@ -53,7 +53,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q5_QuoteNotesAndItemQualityPlans()
+        public void QuoteNotesAndItemQualityPlans()
         {
             using (QSRC q = Open())
             {
@@ -96,7 +96,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q6_ItpReportData()
+        public void ItpReportData()
         {
             using (QSRC q = Open())
             {
@@ -152,7 +152,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q7_QualityPlanImpactList()
+        public void QualityPlanImpactList()
         {
             using (QSRC q = Open())
             {
@@ -176,7 +176,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q8_ActiveDiscountTemplates()
+        public void ActiveDiscountTemplates()
         {
             using (QSRC q = Open())
             {
@@ -187,7 +187,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q9_PercentCvAtTravel()
+        public void PercentCvAtTravel()
         {
             using (QSRC q = Open())
             {
@@ -198,7 +198,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q10_PrePrintChecks()
+        public void PrePrintChecks()
         {
             using (QSRC q = Open())
             {
@@ -226,7 +226,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q11_AppliedForTagsAndSerialNumbers()
+        public void AppliedForTagsAndSerialNumbers()
         {
             using (QSRC q = Open())
             {
@@ -244,7 +244,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q12_TranslationsAndCounts()
+        public void TranslationsAndCounts()
         {
             using (QSRC q = Open())
             {
@@ -265,7 +265,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q13_InteractiveErrorIsLoggedAndShown()
+        public void InteractiveErrorIsLoggedAndShown()
         {
             string log = Path.Combine(Personal, "VReport.log");
             File.Delete(log);
@@ -280,7 +280,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q13_SilentPrintErrorIsLoggedAndEndsWithCode7()
+        public void SilentPrintErrorIsLoggedAndEndsWithCode7()
         {
             string log = Path.Combine(Personal, "VReports_SilentMode.log");
             File.Delete(log);

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GSCtrl.Tests
 {
-    /// <summary>QSRC jobs Q1-Q3 as a report program calls them, on a fresh copy of the sample quote.</summary>
+    /// <summary>QSRC jobs as a report program calls them, on a fresh copy of the sample quote.</summary>
     public class QsrcTests
     {
         internal const string Body = "Parameters.Sizing.ValveActuator.ValveSelection.sBodyMaterial";
@@ -32,7 +32,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q1_ReportExampleReadsTheQuoteAndEachLine()
+        public void ReportExampleReadsTheQuoteAndEachLine()
         {
             string file = SampleData.Quote();
             List<string> report = new List<string>();
@@ -66,7 +66,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q1_QuoteWithoutMasterRecordIsRefused()
+        public void QuoteWithoutMasterRecordIsRefused()
         {
             List<string> seen = new List<string>();
             using (QSRC q = Open("Empty.vnx", seen))
@@ -78,7 +78,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q2_LoadLineReadsEachKindOfLine()
+        public void LoadLineReadsEachKindOfLine()
         {
             Func<QSRC, string[]> prices = q => Strings<QSRC.typeComponentPrice>(q.m_CurrentComponentPrices,
                 p => p.szComponent + (string.IsNullOrEmpty(p.szSubComponent) ? "" : " " + p.szSubComponent) + " " + p.szNet);
@@ -137,7 +137,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q2_FactoryNoteWithoutListPriceIsLeftOutAndTheNextNoteKept()
+        public void FactoryNoteWithoutListPriceIsLeftOutAndTheNextNoteKept()
         {
             string file = SampleData.Quote();
             ControlSearchTests.Read(file, "UPDATE FACTORY_NOTES SET LIST_PRICE = NULL WHERE REFERENCE = 'UN-001'");
@@ -152,7 +152,7 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
-        public void Q3_ParameterAndDefaultReaders()
+        public void ParameterAndDefaultReaders()
         {
             const string Row = "Parameters.Sizing.ServiceData.ServiceConditions.Condition1.fRow";
             const string Plug = "Parameters.Configuration.Materials.sPlug";

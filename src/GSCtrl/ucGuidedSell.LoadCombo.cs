@@ -2,7 +2,6 @@ namespace GSCtrl
 {
     using System;
     using System.Windows.Forms;
-    using ADODB;
 
     public partial class ucGuidedSell : UserControl
     {
@@ -348,7 +347,7 @@ namespace GSCtrl
             // recordset with at least one field came back; a null result, such as the Gas
             // cmbRow9UOM case that fills its items by hand, falls through to the else branch
             // instead.
-            if (opts != null && ((_Recordset)opts).Fields.Count != 0) // only do this if we got back some records
+            if (opts != null && opts.Fields.Count != 0) // only do this if we got back some records
             {
                 // Capture the visible text before clearing, because Items.Clear wipes the
                 // selection and the text is needed afterwards to tell whether the earlier choice
@@ -411,16 +410,16 @@ namespace GSCtrl
                 // text, so a changed unit or fluid list drops a stale selection instead of keeping
                 // text that is no longer offered.
                 bool blValueIsInList = false;
-                if (!((_Recordset)opts).EOF) ((_Recordset)opts).MoveFirst(); // start
+                if (!opts.EOF) opts.MoveFirst(); // start
                 try
                 {
-                    while (!((_Recordset)opts).EOF) // loop
+                    while (!opts.EOF) // loop
                     {
                         COption newitem = new COption();
                         // Column 0 of every options recordset is read as the integer id. Column 1
                         // is the display text, and for pipe sizes column 2 holds the metric text.
                         // A non-numeric id throws here and ends the loop early.
-                        newitem.id = Convert.ToInt32(((_Recordset)opts).Fields[0].Value);
+                        newitem.id = Convert.ToInt32(opts.Fields[0].Value);
                         // Pipe size lists carry two labels per row. The inch column is used only
                         // when ItemLengthUOM is exactly "in"; any other unit shows the mm column,
                         // so the same id can appear with either label, for example 2 or 50.
@@ -428,16 +427,16 @@ namespace GSCtrl
                         {
                             if (ItemLengthUOM == "in")
                             {
-                                newitem.value = Convert.ToString(((_Recordset)opts).Fields[1].Value);
+                                newitem.value = Convert.ToString(opts.Fields[1].Value);
                             }
                             else
                             {
-                                newitem.value = Convert.ToString(((_Recordset)opts).Fields[2].Value);
+                                newitem.value = Convert.ToString(opts.Fields[2].Value);
                             }
                         }
                         else
                         {
-                            newitem.value = Convert.ToString(((_Recordset)opts).Fields[1].Value);
+                            newitem.value = Convert.ToString(opts.Fields[1].Value);
                         }
 
 
@@ -462,7 +461,7 @@ namespace GSCtrl
                             c.Items.Add(newitem);
                         }
 
-                        ((_Recordset)opts).MoveNext();
+                        opts.MoveNext();
                     }
 
                 }
@@ -472,7 +471,7 @@ namespace GSCtrl
                 }
 
                 // Close the query
-                ((_Recordset)opts).Close();
+                opts.Close();
 
                 try
                 {

@@ -178,7 +178,7 @@ namespace GSCtrl
             PrepareQueryInput(temp_conf);
 
 			ADODB.Recordset rs = null;
-			rs = (ADODB.Recordset) m_PDRC.GetOptions((IConfiguration) temp_conf, Sizing.INLET_PIPE_SIZE_RAW_OD);
+			rs = m_PDRC.GetOptions(temp_conf, Sizing.INLET_PIPE_SIZE_RAW_OD);
 			if(rs!=null && !rs.EOF)
 			{
 				rs.MoveFirst();
@@ -198,7 +198,7 @@ namespace GSCtrl
                 rs.Close();
 			}
 
-            rs = (ADODB.Recordset) m_PDRC.GetOptions((IConfiguration) temp_conf, Sizing.INLET_PIPE_SIZE_WALL_THICKNESS);
+            rs = m_PDRC.GetOptions(temp_conf, Sizing.INLET_PIPE_SIZE_WALL_THICKNESS);
 			if(rs!=null && !rs.EOF)
 			{
 				rs.MoveFirst();
@@ -224,7 +224,7 @@ namespace GSCtrl
             PrepareQueryInput(temp_conf);
 
 			ADODB.Recordset rs = null;
-            rs = (ADODB.Recordset)m_PDRC.GetOptions((IConfiguration)temp_conf, Sizing.OUTLET_PIPE_SIZE_RAW_OD);
+            rs = m_PDRC.GetOptions(temp_conf, Sizing.OUTLET_PIPE_SIZE_RAW_OD);
 			if(rs!=null && !rs.EOF)
 			{
 				rs.MoveFirst();
@@ -241,7 +241,7 @@ namespace GSCtrl
                 rs.Close();
 			}
 
-            rs = (ADODB.Recordset) m_PDRC.GetOptions((IConfiguration) temp_conf, Sizing.OUTLET_PIPE_SIZE_WALL_THICKNESS );
+            rs = m_PDRC.GetOptions(temp_conf, Sizing.OUTLET_PIPE_SIZE_WALL_THICKNESS );
 			if(rs!=null && !rs.EOF)
 			{
 				rs.MoveFirst();

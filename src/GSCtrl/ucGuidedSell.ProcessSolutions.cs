@@ -743,9 +743,9 @@ namespace GSCtrl
 					tmpRs.MoveFirst();
 				if (((!tmpRs.BOF) && (!tmpRs.EOF)))
 				{
-					if (Convert.ToString((tmpRs.Fields[(object)1]).Value) != "")
+					if (Convert.ToString(tmpRs.Fields[1].Value) != "")
 					{
-						m_lErrSeverity = Convert.ToInt64(Convert.ToString((tmpRs.Fields[(object)1]).Value));
+						m_lErrSeverity = Convert.ToInt64(Convert.ToString(tmpRs.Fields[1].Value));
 					}
 					else
 					{

@@ -59,7 +59,7 @@ namespace GSCtrl
                             // Element 0 is read only when the list is not empty; an empty list is
                             // rejected by the Count check below.
                             typeActuatorTrimData td = newSolution.arActuatorTrimData.Count > 0 ? (typeActuatorTrimData)newSolution.arActuatorTrimData[0] : default(typeActuatorTrimData);
-                            MNSSEL.actuatorData ad = newSolution.arActuatorTrimData.Count > 0 ? td.ad : default(MNSSEL.actuatorData);
+                            MNSSEL.actuatorData ad = td.ad;
 
                             // do actuator sizing...
                             if ((newSolution.arActuatorTrimData.Count > 0)
@@ -313,7 +313,7 @@ namespace GSCtrl
                             PreparePositionerTubingInput(param, ref newSolution);
 
                             typeActuatorTrimData td = newSolution.arActuatorTrimData.Count > 0 ? (typeActuatorTrimData)newSolution.arActuatorTrimData[0] : default(typeActuatorTrimData);
-                            MNSSEL.actuatorData ad = newSolution.arActuatorTrimData.Count > 0 ? td.ad : default(MNSSEL.actuatorData);
+                            MNSSEL.actuatorData ad = td.ad;
 
                             // do actuator sizing...
                             if ((newSolution.arActuatorTrimData.Count > 0)

@@ -880,10 +880,12 @@ namespace GSCtrl
 			{
 				SQL = " SELECT COUNT(*) as CNT FROM " + sTableName.ToString();
 				SQL = SQL + " WHERE " + sParm.ToString();
-				SQL = SQL + " = " + sParamValue.ToString();
-				SQL = SQL + " And LANGUAGE_ID = "+ sLanguageID.ToString();
+				SQL = SQL + " = ?";
+				SQL = SQL + " And LANGUAGE_ID = ?";
 
 				OleDbCommand cmd = new OleDbCommand(SQL, this.m_mnssconn);
+				cmd.Parameters.AddWithValue("@VALUE", sParamValue.ToString());
+				cmd.Parameters.AddWithValue("@LANGUAGE_ID", sLanguageID.ToString());
 				OleDbDataReader reader = cmd.ExecuteReader();
 				while (reader.Read())
 				{

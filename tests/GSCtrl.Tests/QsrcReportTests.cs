@@ -256,6 +256,7 @@ namespace GSCtrl.Tests
                 Assert.Equal("Natural gas", q.GetFulidName(1, (long)VReports.GS.Constants.Fluid_Type.GAS, 1));
                 Assert.True(q.CheckTranslation("QPLANS_LNG", "QUALITY_PLAN_ID", "4", "2"));
                 Assert.False(q.CheckTranslation("QPLANS_LNG", "QUALITY_PLAN_ID", "41", "2"));
+                Assert.True(q.CheckTranslation("SYSFACTORYNOTES_LNG", "REFERENCE", "SYS05", "2"));
                 Assert.Equal("1 2", q.getProjectLanguage(1) + " " + q.getProjectLanguage(2));
                 Assert.Equal(2, q.GetItemCount(1));
                 q.LoadLine("1");

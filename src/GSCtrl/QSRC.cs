@@ -210,11 +210,11 @@ namespace GSCtrl
 			// file name.
 			string pathvulvalue2 = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 			string szconnstr = "Provider = Microsoft.JET.OLEDB.4.0;Data Source = " + pathvulvalue2 + "\\ValspeQ.vul";
-            m_vulconn.ConnectionString = szconnstr;
             // The connection is reset on each call, so calling this again reconnects using the
-            // fresh path.
+            // fresh path. It is closed first: an open connection refuses a new connection string.
             if (m_vulconn.State == System.Data.ConnectionState.Open)
                 m_vulconn.Close();
+            m_vulconn.ConnectionString = szconnstr;
             try
             {
                 m_vulconn.Open();

@@ -30,7 +30,16 @@ namespace System.Data.OleDb
             SqliteFunction.RegisterFunction(typeof(JetVal));
         }
 
-        public override string ConnectionString { get { return m_connStr; } set { m_connStr = value ?? ""; } }
+        public override string ConnectionString
+        {
+            get { return m_connStr; }
+            set
+            {
+                if (m_conn != null)
+                    throw new InvalidOperationException("Not allowed to change the 'ConnectionString' property. The connection's current state is open.");
+                m_connStr = value ?? "";
+            }
+        }
         public override string Database { get { return ""; } }
         public override string ServerVersion { get { return m_conn == null ? "" : m_conn.ServerVersion; } }
         public override ConnectionState State { get { return m_conn == null ? ConnectionState.Closed : m_conn.State; } }

@@ -173,6 +173,9 @@ namespace GSCtrl.Tests
                 Assert.Equal("2", q.GetParmRevHigh(new ArrayList { Row + "2", Body, "Parameters.ItemData.sService" }));
                 Assert.Equal("USD List 1", q.GetProjectDefault(21));
                 Assert.Equal("85", q.GetProjectDefault(14));
+                q.ConnectVUL();
+                q.ConnectVUL(); // reconnects the open user library
+                q.LoadGSUserDefaults();
                 Assert.Equal("ASTM A216 WCB", q.GetGSUserDefault(11));
                 Assert.Equal("62.5", q.GetGSUserDefault(29)); // type F: the number, not the text "62.50"
                 Assert.True(q.IsNumeric(q.GetParmValue("Parameters.ItemData.sItem")));

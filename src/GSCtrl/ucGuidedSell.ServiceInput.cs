@@ -219,6 +219,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbItemPositionerModel":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -229,6 +231,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPositioneDisplayOption":
                         // The key here has the short "Positioner." form, unlike the full
@@ -243,6 +247,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosDiagnosticLevel":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -253,6 +259,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosSwitches":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -263,6 +271,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosOffShore":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -273,6 +283,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosElectConn":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -283,6 +295,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosAirSet":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -293,6 +307,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosAirSetGauge":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -303,6 +319,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosGaugeInternals":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -313,6 +331,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosDoubleActing":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -323,6 +343,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosAgency":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -333,6 +355,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosApprovals":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -343,6 +367,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbPosApprovalDesc":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -353,6 +379,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbtubingmtrl":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -363,6 +391,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbtubingsize":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -373,6 +403,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                     case "cmbfittingtype":
                         if (m_QSRC.m_CONFIG.Count > 0)
@@ -383,6 +415,8 @@ namespace GSCtrl
                                     c.SelectedIndex = 0;
                             else
                                 c.SelectedIndex = 0;
+                        else
+                            c.SelectedIndex = 0;
                         break;
                 }
             }
@@ -430,6 +464,7 @@ namespace GSCtrl
                     cmbRow1UOM.Visible = false;
                     cmbRow1UOM.Tag = "";
 
+                    tbLabelRow2.Visible = true;
                     tbLabelRow2.Text = "flow rate";
 
                     cmbRow2UOM.Visible = true;
@@ -437,11 +472,13 @@ namespace GSCtrl
                     // follows.
                     cmbRow2UOM.Tag = "cmbLiquidFlowRate";
 
+                    tbLabelRow3.Visible = true;
                     tbLabelRow3.Text = "inlet pressure";
 
                     cmbRow3UOM.Visible = true;
                     cmbRow3UOM.Tag = "cmbPressureUOM";
 
+                    tbLabelRow4.Visible = true;
                     tbLabelRow4.Text = "outlet pressure";
 
                     cmbRow4UOM.Visible = false;
@@ -454,6 +491,7 @@ namespace GSCtrl
                     else
                         SetServiceInputRowAccess(4, true, false);
 
+                    tbLabelRow5.Visible = true;
                     tbLabelRow5.Text = "pressure drop";
 
                     cmbRow5UOM.Visible = false;
@@ -464,6 +502,7 @@ namespace GSCtrl
                         SetServiceInputRowAccess(5, true, false);
 
 
+                    tbLabelRow6.Visible = true;
                     tbLabelRow6.Text = "temperature";
 
                     cmbRow6UOM.Visible = true;

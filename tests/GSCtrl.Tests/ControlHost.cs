@@ -19,8 +19,11 @@ namespace GSCtrl.Tests
         /// <summary>The dialogs that opened while the control started and attached the quote (each closed).</summary>
         public readonly List<string> StartDialogs = new List<string>();
 
-        public ControlHost(string sItem = null)
+        /// <param name="sQuoteSql">SQL run on the quote copy before it is attached, such as a line's rows removed.</param>
+        public ControlHost(string sItem = null, string sQuoteSql = null)
         {
+            if (sQuoteSql != null)
+                ControlSearchTests.Read(Quote, sQuoteSql);
             using (AnswerDialogs(f => f.Close(), StartDialogs))
                 Control = GSHost.Program.Attach(Form, Quote, sItem);
             Control.dEvent += v => Events.Add("dEvent " + v);

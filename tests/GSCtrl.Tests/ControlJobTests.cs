@@ -281,6 +281,23 @@ namespace GSCtrl.Tests
         }
 
         [Fact]
+        public void ANewLineWithoutSavedDataTakesTheFirstPositionerEntries()
+        {
+            using (var h = new ControlHost("5", "DELETE FROM CONFIG WHERE LINE = 5"))
+            {
+                Pick(h, "cmbPipeInSize", "3");
+                foreach (int r in new[] { 2, 3, 4, 6 })
+                    Type(h, "tbCase1Row" + r + "Value", r == 3 ? "150" : "100");
+                Leave(h, "tbCase1Row3Value_Leave", "tbCase1Row3Value");
+                Leave(h, "Row6value_Leave", "tbCase1Row6Value");
+                Assert.Empty(Enter(h, "tabItemDefaults"));
+                Assert.Equal("-", Text(h, "cmbPosSwitches"));
+                Pick(h, "cmbPositioneType", "Electro-Pneumatic");
+                Assert.Equal("EP-20", Text(h, "cmbItemPositionerModel"));
+            }
+        }
+
+        [Fact]
         public void AngleThreeWayAndRegulatorExcludeTheOtherTypes()
         {
             using (var h = new ControlHost("1"))
